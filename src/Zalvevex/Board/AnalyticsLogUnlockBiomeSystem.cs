@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using Entitas;
+using Zenject;
+
+namespace Zalvevex.Board {
+    public class AnalyticsLogUnlockBiomeSystem : ReactiveSystem<MetaEntity> {
+        [Inject]
+        private readonly Zalvevex.Common.AnalyticsService _analyticsService;
+        
+        public AnalyticsLogUnlockBiomeSystem(Contexts contexts) : base(contexts.meta) { }
+        
+        protected override ICollector<MetaEntity> GetTrigger(IContext<MetaEntity> context) {
+            return context.CreateCollector(MetaMatcher.NewUnlockedBiome);
+        }
+        
+        protected override bool Filter(MetaEntity entity) {
+            return entity.hasNewUnlockedBiome;
+        }
+        
+        /// <summary>
+        /// NewUnlockedBiome is unique, so the first entity is the only one.
+        /// </summary>
+        protected override void Execute(List<MetaEntity> entities) {
+            MetaEntity nextEntity = entities[0];
+            
+            _analyticsService.LogEvent(
+                "biome_unlocked",
+                "biome_id", nextEntity.newUnlockedBiome.value.name
+            );
+        }
+    }
+}
