@@ -1,3 +1,4 @@
+[Ui]
 [Entitas.CodeGeneration.Attributes.DontGenerate(false)]
 public sealed class ShopTargetPanelListenerComponent : Entitas.IComponent {
     /// <summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Entitas;
 using Zalvevex.Common;
 using Zalvevex.Effect.Pickup;
-using Zalvevex.Effect.Pickup.Bonfire;
 using Zalvevex.Player;
 using Zalvevex.Revive;
 using UnityEngine;

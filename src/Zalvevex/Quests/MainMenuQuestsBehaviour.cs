@@ -1,6 +1,5 @@
 using System;
 using DG.Tweening;
-using Stores;
 using Zalvevex.Common;
 using Zalvevex.Common.GUI;
 using Zalvevex.Sound;

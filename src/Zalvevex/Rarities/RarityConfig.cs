@@ -1,5 +1,4 @@
 using System;
-using Opencoding.CommandHandlerSystem;
 using UnityEngine;
 using Zenject;
 using Random = UnityEngine.Random;

@@ -1,0 +1,196 @@
+/// <summary>
+/// Holds the meta entities: saved progress, the biomes, quests, the game state and the listeners.
+/// Each unique component below is kept on its own single entity, and Set refuses a second one.
+/// </summary>
+public sealed class MetaContext : Entitas.Context<MetaEntity> {
+
+    public MetaContext()
+        : base(MetaComponentsLookup.TotalComponents,
+            0,
+            new Entitas.ContextInfo(
+                "Meta",
+                MetaComponentsLookup.componentNames,
+                MetaComponentsLookup.componentTypes
+            ),
+            (entity) => new Entitas.UnsafeAERC()) {
+    }
+
+    public MetaEntity currentBiomeEntity { get { return GetGroup(MetaMatcher.CurrentBiome).GetSingleEntity(); } }
+    public Zalvevex.Board.CurrentBiomeComponent currentBiome { get { return currentBiomeEntity.currentBiome; } }
+    public bool hasCurrentBiome { get { return currentBiomeEntity != null; } }
+
+    public void ReplaceCurrentBiome(Zalvevex.Board.Biome newValue, float newStartDistance) {
+        var entity = currentBiomeEntity;
+        if (entity == null) {
+            CreateEntity().AddCurrentBiome(newValue, newStartDistance);
+        } else {
+            entity.ReplaceCurrentBiome(newValue, newStartDistance);
+        }
+    }
+
+    public MetaEntity newUnlockedBiomeEntity { get { return GetGroup(MetaMatcher.NewUnlockedBiome).GetSingleEntity(); } }
+
+    public void ReplaceNewUnlockedBiome(Zalvevex.Board.Biome newValue) {
+        var entity = newUnlockedBiomeEntity;
+        if (entity == null) {
+            CreateEntity().AddNewUnlockedBiome(newValue);
+        } else {
+            entity.ReplaceNewUnlockedBiome(newValue);
+        }
+    }
+
+    public MetaEntity previousBiomeEntity { get { return GetGroup(MetaMatcher.PreviousBiome).GetSingleEntity(); } }
+
+    public void ReplacePreviousBiome(Zalvevex.Board.Biome newValue) {
+        var entity = previousBiomeEntity;
+        if (entity == null) {
+            CreateEntity().AddPreviousBiome(newValue);
+        } else {
+            entity.ReplacePreviousBiome(newValue);
+        }
+    }
+
+    public MetaEntity startingBiomeEntity { get { return GetGroup(MetaMatcher.StartingBiome).GetSingleEntity(); } }
+    public Zalvevex.Board.StartingBiomeComponent startingBiome { get { return startingBiomeEntity.startingBiome; } }
+
+    public void ReplaceStartingBiome(Zalvevex.Board.Biome newValue) {
+        var entity = startingBiomeEntity;
+        if (entity == null) {
+            CreateEntity().AddStartingBiome(newValue);
+        } else {
+            entity.ReplaceStartingBiome(newValue);
+        }
+    }
+
+    public MetaEntity rewardedAdReadyEntity { get { return GetGroup(MetaMatcher.RewardedAdReady).GetSingleEntity(); } }
+    public Zalvevex.Common.RewardedAdReadyComponent rewardedAdReady { get { return rewardedAdReadyEntity.rewardedAdReady; } }
+    public bool hasRewardedAdReady { get { return rewardedAdReadyEntity != null; } }
+
+    public void ReplaceRewardedAdReady(bool newValue) {
+        var entity = rewardedAdReadyEntity;
+        if (entity == null) {
+            CreateEntity().AddRewardedAdReady(newValue);
+        } else {
+            entity.ReplaceRewardedAdReady(newValue);
+        }
+    }
+
+    public MetaEntity saveRequestEntity { get { return GetGroup(MetaMatcher.SaveRequest).GetSingleEntity(); } }
+    public bool flagSaveRequest {
+        get { return saveRequestEntity != null; }
+        set {
+            var entity = saveRequestEntity;
+            if (value != (entity != null)) {
+                if (value) {
+                    CreateEntity().flagSaveRequest = true;
+                } else {
+                    entity.Destroy();
+                }
+            }
+        }
+    }
+
+    public MetaEntity gameStateEntity { get { return GetGroup(MetaMatcher.GameState).GetSingleEntity(); } }
+    public Zalvevex.GameStateComponent gameState { get { return gameStateEntity.gameState; } }
+    public bool hasGameState { get { return gameStateEntity != null; } }
+
+    public void ReplaceGameState(Zalvevex.GameState newCurrent, Zalvevex.GameState newPrevious) {
+        var entity = gameStateEntity;
+        if (entity == null) {
+            CreateEntity().AddGameState(newCurrent, newPrevious);
+        } else {
+            entity.ReplaceGameState(newCurrent, newPrevious);
+        }
+    }
+
+    public MetaEntity metaLevelEntity { get { return GetGroup(MetaMatcher.MetaLevel).GetSingleEntity(); } }
+    public Zalvevex.Inventory.MetaLevel.MetaLevelComponent metaLevel { get { return metaLevelEntity.metaLevel; } }
+
+    public MetaEntity hasFinishedStartingQuestsEntity { get { return GetGroup(MetaMatcher.HasFinishedStartingQuests).GetSingleEntity(); } }
+    public Zalvevex.Quests.HasFinishedStartingQuestsComponent hasFinishedStartingQuests { get { return hasFinishedStartingQuestsEntity.hasFinishedStartingQuests; } }
+
+    public void ReplaceHasFinishedStartingQuests(bool newValue) {
+        var entity = hasFinishedStartingQuestsEntity;
+        if (entity == null) {
+            CreateEntity().AddHasFinishedStartingQuests(newValue);
+        } else {
+            entity.ReplaceHasFinishedStartingQuests(newValue);
+        }
+    }
+
+    public MetaEntity lastQuestClaimedDateEntity { get { return GetGroup(MetaMatcher.LastQuestClaimedDate).GetSingleEntity(); } }
+    public Zalvevex.Quests.LastQuestClaimedDateComponent lastQuestClaimedDate { get { return lastQuestClaimedDateEntity.lastQuestClaimedDate; } }
+
+    public MetaEntity lastRerolledQuestEntity { get { return GetGroup(MetaMatcher.LastRerolledQuest).GetSingleEntity(); } }
+
+    public void ReplaceLastRerolledQuest(Zalvevex.Quests.Quest newValue) {
+        var entity = lastRerolledQuestEntity;
+        if (entity == null) {
+            CreateEntity().AddLastRerolledQuest(newValue);
+        } else {
+            entity.ReplaceLastRerolledQuest(newValue);
+        }
+    }
+
+    public MetaEntity lastTimeQuestsVisibleDateEntity { get { return GetGroup(MetaMatcher.LastTimeQuestsVisibleDate).GetSingleEntity(); } }
+    public Zalvevex.Quests.LastTimeQuestsVisibleDateComponent lastTimeQuestsVisibleDate { get { return lastTimeQuestsVisibleDateEntity.lastTimeQuestsVisibleDate; } }
+
+    public void ReplaceLastTimeQuestsVisibleDate(System.DateTime newValue) {
+        var entity = lastTimeQuestsVisibleDateEntity;
+        if (entity == null) {
+            CreateEntity().AddLastTimeQuestsVisibleDate(newValue);
+        } else {
+            entity.ReplaceLastTimeQuestsVisibleDate(newValue);
+        }
+    }
+
+    public MetaEntity newQuestForcedEntity { get { return GetGroup(MetaMatcher.NewQuestForced).GetSingleEntity(); } }
+    public bool isNewQuestForced {
+        get { return newQuestForcedEntity != null; }
+        set {
+            var entity = newQuestForcedEntity;
+            if (value != (entity != null)) {
+                if (value) {
+                    CreateEntity().isNewQuestForced = true;
+                } else {
+                    entity.Destroy();
+                }
+            }
+        }
+    }
+
+    public MetaEntity startingQuestsProgressEntity { get { return GetGroup(MetaMatcher.StartingQuestsProgress).GetSingleEntity(); } }
+    public Zalvevex.Quests.StartingQuestsProgressComponent startingQuestsProgress { get { return startingQuestsProgressEntity.startingQuestsProgress; } }
+
+    public void ReplaceStartingQuestsProgress(int newValue) {
+        var entity = startingQuestsProgressEntity;
+        if (entity == null) {
+            CreateEntity().AddStartingQuestsProgress(newValue);
+        } else {
+            entity.ReplaceStartingQuestsProgress(newValue);
+        }
+    }
+
+    public MetaEntity hasRatedUsEntity { get { return GetGroup(MetaMatcher.HasRatedUs).GetSingleEntity(); } }
+
+    public void ReplaceHasRatedUs(bool newValue) {
+        var entity = hasRatedUsEntity;
+        if (entity == null) {
+            CreateEntity().AddHasRatedUs(newValue);
+        } else {
+            entity.ReplaceHasRatedUs(newValue);
+        }
+    }
+
+    public MetaEntity lastRateUsShownDateEntity { get { return GetGroup(MetaMatcher.LastRateUsShownDate).GetSingleEntity(); } }
+    public Zalvevex.RateUs.LastRateUsShownDateComponent lastRateUsShownDate { get { return lastRateUsShownDateEntity.lastRateUsShownDate; } }
+
+    public void ReplaceLastRateUsShownDate(System.DateTime newValue) {
+        var entity = lastRateUsShownDateEntity;
+        if (entity == null) {
+            CreateEntity().AddLastRateUsShownDate(newValue);
+        } else {
+            entity.ReplaceLastRateUsShownDate(newValue);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+/// <summary>
+/// Holds one entity per board tile.
+/// </summary>
+public sealed class TilesContext : Entitas.Context<TilesEntity> {
+
+    public TilesContext()
+        : base(TilesComponentsLookup.TotalComponents,
+            0,
+            new Entitas.ContextInfo(
+                "Tiles",
+                TilesComponentsLookup.componentNames,
+                TilesComponentsLookup.componentTypes
+            ),
+            (entity) => new Entitas.UnsafeAERC()) {
+    }
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Actor {
+    [Core]
+    public class CurvedWorldCorrectComponent : IComponent {
+    }
+}

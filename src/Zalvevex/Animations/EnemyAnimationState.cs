@@ -1,0 +1,8 @@
+namespace Zalvevex.Animations {
+    public enum EnemyAnimationState {
+        Idle,
+        Ready,
+        Attacking,
+        Attacked
+    }
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Board {
+    [Core]
+    public class CollisionComponent : IComponent {
+    }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+namespace Zalvevex.Board {
+    [CreateAssetMenu(menuName = "Tiles/Tile")]
+    public class Tile : ScriptableObject {
+    }
+}

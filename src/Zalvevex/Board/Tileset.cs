@@ -1,0 +1,7 @@
+using UnityEngine;
+
+namespace Zalvevex.Board {
+    [CreateAssetMenu(menuName = "Tiles/Tileset")]
+    public class Tileset : ScriptableObject {
+    }
+}

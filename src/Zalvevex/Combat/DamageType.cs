@@ -1,0 +1,7 @@
+using UnityEngine;
+
+namespace Zalvevex.Combat {
+    [CreateAssetMenu(menuName = "Combat/Damage Type")]
+    public class DamageType : ScriptableObject {
+    }
+}

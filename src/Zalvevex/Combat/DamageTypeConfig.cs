@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Zalvevex.Combat {
+    /// <summary>
+    /// Sorts damage types into the kinds the player's death animation tells apart. A type may be
+    /// in none of the lists.
+    /// </summary>
+    [CreateAssetMenu(menuName = "Combat/Damage Type Config")]
+    public class DamageTypeConfig : ScriptableObject {
+        public List<DamageType> drownDamageTypes = new List<DamageType>();
+        public List<DamageType> enemyDamageTypes = new List<DamageType>();
+        public List<DamageType> fallDamageTypes = new List<DamageType>();
+        public List<DamageType> obstacleDamageTypes = new List<DamageType>();
+
+        public bool IsDrownDamage(DamageType damageType) {
+            return drownDamageTypes.Contains(damageType);
+        }
+
+        public bool IsEnemyDamage(DamageType damageType) {
+            return enemyDamageTypes.Contains(damageType);
+        }
+
+        public bool IsFallDamage(DamageType damageType) {
+            return fallDamageTypes.Contains(damageType);
+        }
+
+        public bool IsObstacleDamage(DamageType damageType) {
+            return obstacleDamageTypes.Contains(damageType);
+        }
+    }
+}

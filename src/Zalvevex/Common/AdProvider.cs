@@ -1,0 +1,11 @@
+namespace Zalvevex.Common
+{
+    public static class AdProvider
+    {
+        public enum AdType
+        {
+            Interstitial,
+            Rewarded
+        }
+    }
+}

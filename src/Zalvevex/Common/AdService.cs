@@ -1,0 +1,85 @@
+using System;
+using UnityEngine.Advertisements;
+
+namespace Zalvevex.Common
+{
+    /// <summary>
+    /// Rewarded and interstitial ads through Unity Ads. Meta RewardedAdReady follows the rewarded
+    /// placement's readiness, replaced only when it changes.
+    /// </summary>
+    public class AdService : IAdService, IUnityAdsListener
+    {
+        private const string GameId = "3456789";
+        private const string RewardedPlacement = "rewardedVideo";
+        private const string InterstitialPlacement = "video";
+
+        private readonly Contexts _contexts;
+        private Action<bool> _rewardedCallback;
+
+        public AdService(Contexts contexts)
+        {
+            _contexts = contexts;
+            Advertisement.AddListener(this);
+            if (!Advertisement.isInitialized)
+            {
+                Advertisement.Initialize(GameId, false);
+            }
+            UpdateRewardedAdReady();
+        }
+
+        public bool IsAdReady(AdProvider.AdType adType)
+        {
+            return Advertisement.IsReady(adType == AdProvider.AdType.Rewarded ? RewardedPlacement : InterstitialPlacement);
+        }
+
+        /// <summary>
+        /// The placement names where in the game the ad was asked for; every rewarded ad plays the
+        /// same Unity Ads placement. Without a ready ad the callback gets false at once.
+        /// </summary>
+        public void ShowRewardedAd(string placement, Action<bool> callback)
+        {
+            if (!IsAdReady(AdProvider.AdType.Rewarded))
+            {
+                callback(false);
+                return;
+            }
+            _rewardedCallback = callback;
+            Advertisement.Show(RewardedPlacement);
+        }
+
+        public void OnUnityAdsReady(string placementId)
+        {
+            UpdateRewardedAdReady();
+        }
+
+        public void OnUnityAdsDidError(string message)
+        {
+            UpdateRewardedAdReady();
+        }
+
+        public void OnUnityAdsDidStart(string placementId)
+        {
+        }
+
+        public void OnUnityAdsDidFinish(string placementId, ShowResult showResult)
+        {
+            if (placementId == RewardedPlacement && _rewardedCallback != null)
+            {
+                // Cleared first, so a callback showing another ad keeps its own callback.
+                var callback = _rewardedCallback;
+                _rewardedCallback = null;
+                callback(showResult == ShowResult.Finished);
+            }
+            UpdateRewardedAdReady();
+        }
+
+        private void UpdateRewardedAdReady()
+        {
+            bool isReady = IsAdReady(AdProvider.AdType.Rewarded);
+            if (!_contexts.meta.hasRewardedAdReady || _contexts.meta.rewardedAdReady.value != isReady)
+            {
+                _contexts.meta.ReplaceRewardedAdReady(isReady);
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Zalvevex.Common
+{
+    /// <summary>
+    /// Remembers found components per game object and type, so repeated lookups skip
+    /// GetComponent. Misses are not cached, so a component added later is still found.
+    /// </summary>
+    public class ComponentCache
+    {
+        private readonly Dictionary<(GameObject, Type), object> _cache = new Dictionary<(GameObject, Type), object>();
+
+        public T GetComponent<T>(GameObject go)
+        {
+            object component;
+            if (!_cache.TryGetValue((go, typeof(T)), out component))
+            {
+                component = go.GetComponent<T>();
+                if (component != null)
+                {
+                    _cache[(go, typeof(T))] = component;
+                }
+            }
+            return (T)component;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using UnityEngine;
+
+namespace Zalvevex.Common.GUI
+{
+    /// <summary>
+    /// One button of a modal: its label, action and looks.
+    /// </summary>
+    public class ButtonSetUp
+    {
+        public readonly string text;
+        public readonly Action onClick;
+        public readonly Sprite background;
+        public readonly bool closeOnClick;
+        public readonly bool interactable;
+        public readonly float fontSize;
+        public readonly bool secondary;
+        public readonly Sprite icon;
+
+        public ButtonSetUp(string text, Action onClick, Sprite background, bool closeOnClick, bool interactable,
+            float fontSize, bool secondary = false, Sprite icon = null)
+        {
+            this.text = text;
+            this.onClick = onClick;
+            this.background = background;
+            this.closeOnClick = closeOnClick;
+            this.interactable = interactable;
+            this.fontSize = fontSize;
+            this.secondary = secondary;
+            this.icon = icon;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Zalvevex.Effect.Invincibility {
+    /// <summary>
+    /// The view showing invincibility.
+    /// </summary>
+    public interface IInvincibilityView {
+    }
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Effect.LootCoin {
+    [Requests]
+    public class LootCoinChanceRequestComponent : IComponent {
+    }
+}

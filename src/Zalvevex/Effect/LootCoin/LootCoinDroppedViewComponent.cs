@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Effect.LootCoin {
+    [Core]
+    public class LootCoinDroppedViewComponent : IComponent {
+    }
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Effect.Pickup {
+    [Core]
+    public class PickupConfigComponent : IComponent {
+    }
+}

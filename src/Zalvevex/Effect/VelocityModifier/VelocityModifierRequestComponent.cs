@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Effect.VelocityModifier {
+    [Requests]
+    public class VelocityModifierRequestComponent : IComponent {
+    }
+}

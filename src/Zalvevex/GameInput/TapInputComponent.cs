@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.GameInput {
+    [Requests]
+    public class TapInputComponent : IComponent {
+    }
+}

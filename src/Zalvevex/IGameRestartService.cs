@@ -1,0 +1,7 @@
+namespace Zalvevex
+{
+    public interface IGameRestartService
+    {
+        void RestartNow();
+    }
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Inventory.Currency {
+    [Core]
+    public class CurrencyViewComponent : IComponent {
+    }
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Inventory.Skins {
+    [Requests]
+    public class ExtraLifesRequestComponent : IComponent {
+    }
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Movement {
+    [Core]
+    public class AccelerationComponent : IComponent {
+    }
+}

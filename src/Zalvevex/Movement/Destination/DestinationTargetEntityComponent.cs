@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Movement.Destination {
+    [Core]
+    public class DestinationTargetEntityComponent : IComponent {
+    }
+}

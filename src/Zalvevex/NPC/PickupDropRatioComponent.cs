@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.NPC {
+    [Core]
+    public class PickupDropRatioComponent : IComponent {
+    }
+}

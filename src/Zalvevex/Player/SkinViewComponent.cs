@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Player {
+    [Core]
+    public class SkinViewComponent : IComponent {
+    }
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Revive {
+    [Core]
+    public class DelayedReviveStateChangeComponent : IComponent {
+    }
+}

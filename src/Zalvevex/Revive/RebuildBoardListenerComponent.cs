@@ -1,0 +1,12 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Revive {
+    /// <summary>
+    /// One core entity per listener.
+    /// </summary>
+    [Core]
+    public class RebuildBoardListenerComponent : IComponent {
+        public IRebuildBoardListener listener;
+    }
+}

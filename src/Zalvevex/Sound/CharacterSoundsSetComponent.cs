@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Sound {
+    [Core]
+    public class CharacterSoundsSetComponent : IComponent {
+    }
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Timer {
+    [Core]
+    public class TimerComponent : IComponent {
+    }
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Zalvevex.Traps {
+    [Core]
+    public class ThreateningShooterTrapComponent : IComponent {
+    }
+}

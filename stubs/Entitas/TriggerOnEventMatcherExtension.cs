@@ -1,0 +1,21 @@
+// Stand-in for Entitas' matcher trigger extensions (Added, Removed, AddedOrRemoved): a working replacement for this project.
+namespace Entitas
+{
+    public static class TriggerOnEventMatcherExtension
+    {
+        public static TriggerOnEvent<TEntity> Added<TEntity>(this IMatcher<TEntity> matcher) where TEntity : class, IEntity
+        {
+            return new TriggerOnEvent<TEntity>(matcher, GroupEvent.Added);
+        }
+
+        public static TriggerOnEvent<TEntity> Removed<TEntity>(this IMatcher<TEntity> matcher) where TEntity : class, IEntity
+        {
+            return new TriggerOnEvent<TEntity>(matcher, GroupEvent.Removed);
+        }
+
+        public static TriggerOnEvent<TEntity> AddedOrRemoved<TEntity>(this IMatcher<TEntity> matcher) where TEntity : class, IEntity
+        {
+            return new TriggerOnEvent<TEntity>(matcher, GroupEvent.AddedOrRemoved);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for Unity's Color (UnityEngine): RGBA floats.
+namespace UnityEngine
+{
+    public struct Color
+    {
+        public float r, g, b, a;
+
+        public Color(float r, float g, float b) : this(r, g, b, 1f) { }
+
+        public Color(float r, float g, float b, float a)
+        {
+            this.r = r;
+            this.g = g;
+            this.b = b;
+            this.a = a;
+        }
+
+        public static Color white => new Color(1f, 1f, 1f, 1f);
+
+        public static Color black => new Color(0f, 0f, 0f, 1f);
+
+        public static Color clear => new Color(0f, 0f, 0f, 0f);
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for Unity's UnityEvent and UnityAction (UnityEngine.Events): a plain listener list.
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+
+    public class UnityEvent
+    {
+        private readonly List<UnityAction> listeners = new List<UnityAction>();
+
+        public void AddListener(UnityAction call) => listeners.Add(call);
+
+        public void RemoveListener(UnityAction call) => listeners.Remove(call);
+
+        public void RemoveAllListeners() => listeners.Clear();
+
+        public void Invoke()
+        {
+            foreach (var listener in listeners.ToArray()) listener();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for Unity's ParticleSystem (UnityEngine): Play/Stop set isPlaying.
+namespace UnityEngine
+{
+    public class ParticleSystem : Component
+    {
+        public bool isPlaying { get; private set; }
+
+        public void Play() => isPlaying = true;
+
+        public void Stop() => isPlaying = false;
+    }
+}
