@@ -1,16 +1,19 @@
-using UnityEngine;
+using System.Collections.Generic;
+using Zalvevex.Board;
+using Zenject;
 
-public class BiomeServiceInstaller : MonoBehaviour
+/// <summary>
+/// Binds the biome list, whose order BiomeService relies on, the tutorial biome and BiomeService.
+/// </summary>
+public class BiomeServiceInstaller : MonoInstaller
 {
-    // Start is called before the first frame update
-    void Start()
-    {
-        
-    }
+    public List<Biome> biomes;
+    public Biome tutorialBiome;
 
-    // Update is called once per frame
-    void Update()
+    public override void InstallBindings()
     {
-        
+        Container.BindInstance(biomes);
+        Container.BindInstance(tutorialBiome);
+        Container.Bind<BiomeService>().AsSingle();
     }
 }

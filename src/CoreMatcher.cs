@@ -33,6 +33,9 @@ public sealed partial class CoreMatcher {
     static Entitas.IMatcher<CoreEntity> _matcherEnemyFocusedListener;
     public static Entitas.IMatcher<CoreEntity> EnemyFocusedListener { get { return _matcherEnemyFocusedListener ?? (_matcherEnemyFocusedListener = Create(CoreComponentsLookup.EnemyFocusedListener)); } }
 
+    static Entitas.IMatcher<CoreEntity> _matcherDestroy;
+    public static Entitas.IMatcher<CoreEntity> Destroy { get { return _matcherDestroy ?? (_matcherDestroy = Create(CoreComponentsLookup.Destroy)); } }
+
     static Entitas.IMatcher<CoreEntity> _matcherExpBonus;
     public static Entitas.IMatcher<CoreEntity> ExpBonus { get { return _matcherExpBonus ?? (_matcherExpBonus = Create(CoreComponentsLookup.ExpBonus)); } }
 

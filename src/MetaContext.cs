@@ -121,6 +121,15 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     public MetaEntity lastQuestClaimedDateEntity { get { return GetGroup(MetaMatcher.LastQuestClaimedDate).GetSingleEntity(); } }
     public Zalvevex.Quests.LastQuestClaimedDateComponent lastQuestClaimedDate { get { return lastQuestClaimedDateEntity.lastQuestClaimedDate; } }
 
+    public void ReplaceLastQuestClaimedDate(System.DateTime newValue) {
+        var entity = lastQuestClaimedDateEntity;
+        if (entity == null) {
+            CreateEntity().AddLastQuestClaimedDate(newValue);
+        } else {
+            entity.ReplaceLastQuestClaimedDate(newValue);
+        }
+    }
+
     public MetaEntity lastRerolledQuestEntity { get { return GetGroup(MetaMatcher.LastRerolledQuest).GetSingleEntity(); } }
 
     public void ReplaceLastRerolledQuest(Zalvevex.Quests.Quest newValue) {

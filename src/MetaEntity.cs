@@ -187,6 +187,21 @@ public sealed partial class MetaEntity : Entitas.Entity {
     }
 
     public Zalvevex.Quests.LastQuestClaimedDateComponent lastQuestClaimedDate { get { return (Zalvevex.Quests.LastQuestClaimedDateComponent)GetComponent(MetaComponentsLookup.LastQuestClaimedDate); } }
+    public bool hasLastQuestClaimedDate { get { return HasComponent(MetaComponentsLookup.LastQuestClaimedDate); } }
+
+    public void AddLastQuestClaimedDate(System.DateTime newValue) {
+        var index = MetaComponentsLookup.LastQuestClaimedDate;
+        var component = (Zalvevex.Quests.LastQuestClaimedDateComponent)CreateComponent(index, typeof(Zalvevex.Quests.LastQuestClaimedDateComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceLastQuestClaimedDate(System.DateTime newValue) {
+        var index = MetaComponentsLookup.LastQuestClaimedDate;
+        var component = (Zalvevex.Quests.LastQuestClaimedDateComponent)CreateComponent(index, typeof(Zalvevex.Quests.LastQuestClaimedDateComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
 
     public void AddLastQuestClaimedDateListener(Zalvevex.Quests.ILastQuestClaimedDateListener newListener) {
         var index = MetaComponentsLookup.LastQuestClaimedDateListener;
@@ -210,6 +225,7 @@ public sealed partial class MetaEntity : Entitas.Entity {
     }
 
     public Zalvevex.Quests.LastTimeQuestsVisibleDateComponent lastTimeQuestsVisibleDate { get { return (Zalvevex.Quests.LastTimeQuestsVisibleDateComponent)GetComponent(MetaComponentsLookup.LastTimeQuestsVisibleDate); } }
+    public bool hasLastTimeQuestsVisibleDate { get { return HasComponent(MetaComponentsLookup.LastTimeQuestsVisibleDate); } }
 
     public void AddLastTimeQuestsVisibleDate(System.DateTime newValue) {
         var index = MetaComponentsLookup.LastTimeQuestsVisibleDate;

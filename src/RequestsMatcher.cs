@@ -27,6 +27,9 @@ public sealed partial class RequestsMatcher {
     static Entitas.IMatcher<RequestsEntity> _matcherPrewarmAssetsRequest;
     public static Entitas.IMatcher<RequestsEntity> PrewarmAssetsRequest { get { return _matcherPrewarmAssetsRequest ?? (_matcherPrewarmAssetsRequest = Create(RequestsComponentsLookup.PrewarmAssetsRequest)); } }
 
+    static Entitas.IMatcher<RequestsEntity> _matcherDestroy;
+    public static Entitas.IMatcher<RequestsEntity> Destroy { get { return _matcherDestroy ?? (_matcherDestroy = Create(RequestsComponentsLookup.Destroy)); } }
+
     static Entitas.IMatcher<RequestsEntity> _matcherDirectionChangeQueue;
     public static Entitas.IMatcher<RequestsEntity> DirectionChangeQueue { get { return _matcherDirectionChangeQueue ?? (_matcherDirectionChangeQueue = Create(RequestsComponentsLookup.DirectionChangeQueue)); } }
 

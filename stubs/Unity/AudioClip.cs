@@ -1,5 +1,0 @@
-// Stand-in for Unity's AudioClip (UnityEngine): a named sound asset.
-namespace UnityEngine
-{
-    public class AudioClip : Object { }
-}

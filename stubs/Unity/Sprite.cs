@@ -1,5 +1,0 @@
-// Stand-in for Unity's Sprite (UnityEngine): a named image asset.
-namespace UnityEngine
-{
-    public class Sprite : Object { }
-}
