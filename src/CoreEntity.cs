@@ -10,6 +10,14 @@ public sealed partial class CoreEntity : Entitas.Entity {
     public Zalvevex.Board.TileCoordsComponent tileCoords { get { return (Zalvevex.Board.TileCoordsComponent)GetComponent(CoreComponentsLookup.TileCoords); } }
     public bool hasTileCoords { get { return HasComponent(CoreComponentsLookup.TileCoords); } }
 
+    public void ReplaceTileCoords(int newX, int newY) {
+        var index = CoreComponentsLookup.TileCoords;
+        var component = (Zalvevex.Board.TileCoordsComponent)CreateComponent(index, typeof(Zalvevex.Board.TileCoordsComponent));
+        component.x = newX;
+        component.y = newY;
+        ReplaceComponent(index, component);
+    }
+
     public Zalvevex.Combat.DefeatableEnemiesSpawnedComponent defeatableEnemiesSpawned { get { return (Zalvevex.Combat.DefeatableEnemiesSpawnedComponent)GetComponent(CoreComponentsLookup.DefeatableEnemiesSpawned); } }
     public bool hasDefeatableEnemiesSpawned { get { return HasComponent(CoreComponentsLookup.DefeatableEnemiesSpawned); } }
 

@@ -29,6 +29,7 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity newUnlockedBiomeEntity { get { return GetGroup(MetaMatcher.NewUnlockedBiome).GetSingleEntity(); } }
+    public Zalvevex.Board.NewUnlockedBiomeComponent newUnlockedBiome { get { return newUnlockedBiomeEntity.newUnlockedBiome; } }
 
     public void ReplaceNewUnlockedBiome(Zalvevex.Board.Biome newValue) {
         var entity = newUnlockedBiomeEntity;
@@ -40,6 +41,7 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity previousBiomeEntity { get { return GetGroup(MetaMatcher.PreviousBiome).GetSingleEntity(); } }
+    public Zalvevex.Board.PreviousBiomeComponent previousBiome { get { return previousBiomeEntity.previousBiome; } }
 
     public void ReplacePreviousBiome(Zalvevex.Board.Biome newValue) {
         var entity = previousBiomeEntity;
@@ -105,6 +107,15 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
 
     public MetaEntity metaLevelEntity { get { return GetGroup(MetaMatcher.MetaLevel).GetSingleEntity(); } }
     public Zalvevex.Inventory.MetaLevel.MetaLevelComponent metaLevel { get { return metaLevelEntity.metaLevel; } }
+
+    public void ReplaceMetaLevel(float newValue) {
+        var entity = metaLevelEntity;
+        if (entity == null) {
+            CreateEntity().AddMetaLevel(newValue);
+        } else {
+            entity.ReplaceMetaLevel(newValue);
+        }
+    }
 
     public MetaEntity hasFinishedStartingQuestsEntity { get { return GetGroup(MetaMatcher.HasFinishedStartingQuests).GetSingleEntity(); } }
     public Zalvevex.Quests.HasFinishedStartingQuestsComponent hasFinishedStartingQuests { get { return hasFinishedStartingQuestsEntity.hasFinishedStartingQuests; } }

@@ -6,6 +6,13 @@ public sealed partial class MetaEntity : Entitas.Entity {
 
     public Zalvevex.Board.BiomeChangedListenerComponent biomeChangedListener { get { return (Zalvevex.Board.BiomeChangedListenerComponent)GetComponent(MetaComponentsLookup.BiomeChangedListener); } }
 
+    public void AddBiomeChangedListener(Zalvevex.Board.IBiomeChangedListener newListener) {
+        var index = MetaComponentsLookup.BiomeChangedListener;
+        var component = (Zalvevex.Board.BiomeChangedListenerComponent)CreateComponent(index, typeof(Zalvevex.Board.BiomeChangedListenerComponent));
+        component.listener = newListener;
+        AddComponent(index, component);
+    }
+
     static readonly Zalvevex.Board.BonfireVisitedComponent bonfireVisitedComponent = new Zalvevex.Board.BonfireVisitedComponent();
 
     public bool isBonfireVisited {
@@ -51,6 +58,15 @@ public sealed partial class MetaEntity : Entitas.Entity {
 
     public Zalvevex.Board.NewUnlockedBiomeListenerComponent newUnlockedBiomeListener { get { return (Zalvevex.Board.NewUnlockedBiomeListenerComponent)GetComponent(MetaComponentsLookup.NewUnlockedBiomeListener); } }
 
+    public void AddNewUnlockedBiomeListener(Zalvevex.Board.INewUnlockedBiomeListener newListener) {
+        var index = MetaComponentsLookup.NewUnlockedBiomeListener;
+        var component = (Zalvevex.Board.NewUnlockedBiomeListenerComponent)CreateComponent(index, typeof(Zalvevex.Board.NewUnlockedBiomeListenerComponent));
+        component.listener = newListener;
+        AddComponent(index, component);
+    }
+
+    public Zalvevex.Board.PreviousBiomeComponent previousBiome { get { return (Zalvevex.Board.PreviousBiomeComponent)GetComponent(MetaComponentsLookup.PreviousBiome); } }
+
     public void AddPreviousBiome(Zalvevex.Board.Biome newValue) {
         var index = MetaComponentsLookup.PreviousBiome;
         var component = (Zalvevex.Board.PreviousBiomeComponent)CreateComponent(index, typeof(Zalvevex.Board.PreviousBiomeComponent));
@@ -93,6 +109,13 @@ public sealed partial class MetaEntity : Entitas.Entity {
     }
 
     public Zalvevex.Board.UnlockedBiomeListenerComponent unlockedBiomeListener { get { return (Zalvevex.Board.UnlockedBiomeListenerComponent)GetComponent(MetaComponentsLookup.UnlockedBiomeListener); } }
+
+    public void AddUnlockedBiomeListener(Zalvevex.Board.IUnlockedBiomeListener newListener) {
+        var index = MetaComponentsLookup.UnlockedBiomeListener;
+        var component = (Zalvevex.Board.UnlockedBiomeListenerComponent)CreateComponent(index, typeof(Zalvevex.Board.UnlockedBiomeListenerComponent));
+        component.listener = newListener;
+        AddComponent(index, component);
+    }
 
     static readonly Zalvevex.CloudSaveSyncCompletedComponent cloudSaveSyncCompletedComponent = new Zalvevex.CloudSaveSyncCompletedComponent();
 
@@ -166,6 +189,20 @@ public sealed partial class MetaEntity : Entitas.Entity {
     }
 
     public Zalvevex.Inventory.MetaLevel.MetaLevelComponent metaLevel { get { return (Zalvevex.Inventory.MetaLevel.MetaLevelComponent)GetComponent(MetaComponentsLookup.MetaLevel); } }
+
+    public void AddMetaLevel(float newValue) {
+        var index = MetaComponentsLookup.MetaLevel;
+        var component = (Zalvevex.Inventory.MetaLevel.MetaLevelComponent)CreateComponent(index, typeof(Zalvevex.Inventory.MetaLevel.MetaLevelComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceMetaLevel(float newValue) {
+        var index = MetaComponentsLookup.MetaLevel;
+        var component = (Zalvevex.Inventory.MetaLevel.MetaLevelComponent)CreateComponent(index, typeof(Zalvevex.Inventory.MetaLevel.MetaLevelComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
 
     public Zalvevex.Quests.ClaimedTimeComponent claimedTime { get { return (Zalvevex.Quests.ClaimedTimeComponent)GetComponent(MetaComponentsLookup.ClaimedTime); } }
 

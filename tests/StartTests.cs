@@ -6,6 +6,8 @@ public class StartTests {
     [Fact]
     public void FirstStartShowsTheTutorialBiomeInTheMainMenuAndDestroysFlaggedEntities() {
         PlayerPrefs.DeleteAll();
+        // A first run does not read storage.
+        PlayerPrefs.SetString("tbs.meta.startingBiome", "Desert");
         var scene = GameScene.Start();
         var contexts = scene.Contexts;
         Assert.Equal(scene.tutorialBiome, contexts.meta.startingBiome.value);
