@@ -1,225 +1,267 @@
-/// <summary>
-/// Core entity members for the components the project uses: getter, has, Add, Replace and Remove
-/// per component with fields, and an is/flag property per flag component (one shared instance each).
-/// </summary>
+using UnityEngine;
+using Zalvevex;
+using Zalvevex.Board;
+using Zalvevex.Combat;
+using Zalvevex.Effect.ExpBonus;
+using Zalvevex.Effect.ExtraLifes;
+using Zalvevex.Effect.Immortality;
+using Zalvevex.Effect.Invincibility;
+using Zalvevex.Effect.LootCoin;
+using Zalvevex.GameCamera;
+using Zalvevex.Movement;
+using Zalvevex.NPC;
+using Zalvevex.Player;
+using Zalvevex.Revive;
+using Zalvevex.Round;
+
 public sealed partial class CoreEntity : Entitas.Entity {
 
-    public Zalvevex.ActorComponent actor { get { return (Zalvevex.ActorComponent)GetComponent(CoreComponentsLookup.Actor); } }
+    public ActorComponent actor { get { return (ActorComponent)GetComponent(CoreComponentsLookup.Actor); } }
     public bool hasActor { get { return HasComponent(CoreComponentsLookup.Actor); } }
 
-    public Zalvevex.Board.TileCoordsComponent tileCoords { get { return (Zalvevex.Board.TileCoordsComponent)GetComponent(CoreComponentsLookup.TileCoords); } }
+    public void AddActor(IActor newInstance) {
+        AddComponent(CoreComponentsLookup.Actor, new ActorComponent { instance = newInstance });
+    }
+
+    public TileCoordsComponent tileCoords { get { return (TileCoordsComponent)GetComponent(CoreComponentsLookup.TileCoords); } }
     public bool hasTileCoords { get { return HasComponent(CoreComponentsLookup.TileCoords); } }
 
     public void ReplaceTileCoords(int newX, int newY) {
-        var index = CoreComponentsLookup.TileCoords;
-        var component = (Zalvevex.Board.TileCoordsComponent)CreateComponent(index, typeof(Zalvevex.Board.TileCoordsComponent));
-        component.x = newX;
-        component.y = newY;
-        ReplaceComponent(index, component);
+        ReplaceComponent(CoreComponentsLookup.TileCoords, new TileCoordsComponent { x = newX, y = newY });
     }
 
-    public Zalvevex.Combat.DefeatableEnemiesSpawnedComponent defeatableEnemiesSpawned { get { return (Zalvevex.Combat.DefeatableEnemiesSpawnedComponent)GetComponent(CoreComponentsLookup.DefeatableEnemiesSpawned); } }
+    static readonly DamageComponent damageComponent = new DamageComponent();
+
+    public bool isDamage {
+        get { return HasComponent(CoreComponentsLookup.Damage); }
+        set { if (value != isDamage) { if (value) AddComponent(CoreComponentsLookup.Damage, damageComponent); else RemoveComponent(CoreComponentsLookup.Damage); } }
+    }
+
+    public DefeatableEnemiesSpawnedComponent defeatableEnemiesSpawned { get { return (DefeatableEnemiesSpawnedComponent)GetComponent(CoreComponentsLookup.DefeatableEnemiesSpawned); } }
     public bool hasDefeatableEnemiesSpawned { get { return HasComponent(CoreComponentsLookup.DefeatableEnemiesSpawned); } }
 
     public void AddDefeatableEnemiesSpawned(int newNumber) {
-        var index = CoreComponentsLookup.DefeatableEnemiesSpawned;
-        var component = (Zalvevex.Combat.DefeatableEnemiesSpawnedComponent)CreateComponent(index, typeof(Zalvevex.Combat.DefeatableEnemiesSpawnedComponent));
-        component.number = newNumber;
-        AddComponent(index, component);
+        AddComponent(CoreComponentsLookup.DefeatableEnemiesSpawned, new DefeatableEnemiesSpawnedComponent { number = newNumber });
     }
 
     public void ReplaceDefeatableEnemiesSpawned(int newNumber) {
-        var index = CoreComponentsLookup.DefeatableEnemiesSpawned;
-        var component = (Zalvevex.Combat.DefeatableEnemiesSpawnedComponent)CreateComponent(index, typeof(Zalvevex.Combat.DefeatableEnemiesSpawnedComponent));
-        component.number = newNumber;
-        ReplaceComponent(index, component);
+        ReplaceComponent(CoreComponentsLookup.DefeatableEnemiesSpawned, new DefeatableEnemiesSpawnedComponent { number = newNumber });
     }
 
     public void RemoveDefeatableEnemiesSpawned() {
         RemoveComponent(CoreComponentsLookup.DefeatableEnemiesSpawned);
     }
 
-    public Zalvevex.Combat.EnemyFocusedListenerComponent enemyFocusedListener { get { return (Zalvevex.Combat.EnemyFocusedListenerComponent)GetComponent(CoreComponentsLookup.EnemyFocusedListener); } }
+    public bool hasEnemy { get { return HasComponent(CoreComponentsLookup.Enemy); } }
 
-    public void AddEnemyKilledListener(Zalvevex.Combat.IEnemyKilledListener newListener) {
-        var index = CoreComponentsLookup.EnemyKilledListener;
-        var component = (Zalvevex.Combat.EnemyKilledListenerComponent)CreateComponent(index, typeof(Zalvevex.Combat.EnemyKilledListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public void AddEnemy(Enemy newValue) {
+        AddComponent(CoreComponentsLookup.Enemy, new EnemyComponent { value = newValue });
     }
 
+    public EnemyFocusedListenerComponent enemyFocusedListener { get { return (EnemyFocusedListenerComponent)GetComponent(CoreComponentsLookup.EnemyFocusedListener); } }
+
+    public void AddEnemyFocusedListener(IEnemyFocusedListener newInstance) {
+        AddComponent(CoreComponentsLookup.EnemyFocusedListener, new EnemyFocusedListenerComponent { instance = newInstance });
+    }
+
+    public EnemyKilledListenerComponent enemyKilledListener { get { return (EnemyKilledListenerComponent)GetComponent(CoreComponentsLookup.EnemyKilledListener); } }
+
+    public void AddEnemyKilledListener(IEnemyKilledListener newListener) {
+        AddComponent(CoreComponentsLookup.EnemyKilledListener, new EnemyKilledListenerComponent { listener = newListener });
+    }
+
+    public KilledComponent killed { get { return (KilledComponent)GetComponent(CoreComponentsLookup.Killed); } }
     public bool hasKilled { get { return HasComponent(CoreComponentsLookup.Killed); } }
 
-    static readonly Zalvevex.Combat.LevelViewDisabledComponent levelViewDisabledComponent = new Zalvevex.Combat.LevelViewDisabledComponent();
+    public void AddKilled(DamageType newDamageType) {
+        AddComponent(CoreComponentsLookup.Killed, new KilledComponent { damageType = newDamageType });
+    }
+
+    static readonly LevelViewDisabledComponent levelViewDisabledComponent = new LevelViewDisabledComponent();
 
     public bool isLevelViewDisabled {
         get { return HasComponent(CoreComponentsLookup.LevelViewDisabled); }
         set { if (value != isLevelViewDisabled) { if (value) AddComponent(CoreComponentsLookup.LevelViewDisabled, levelViewDisabledComponent); else RemoveComponent(CoreComponentsLookup.LevelViewDisabled); } }
     }
 
-    static readonly Zalvevex.DestroyComponent destroyComponent = new Zalvevex.DestroyComponent();
+    static readonly DestroyComponent destroyComponent = new DestroyComponent();
 
     public bool flagDestroy {
         get { return HasComponent(CoreComponentsLookup.Destroy); }
         set { if (value != flagDestroy) { if (value) AddComponent(CoreComponentsLookup.Destroy, destroyComponent); else RemoveComponent(CoreComponentsLookup.Destroy); } }
     }
 
-    public Zalvevex.Effect.ExpBonus.ExpBonusComponent expBonus { get { return (Zalvevex.Effect.ExpBonus.ExpBonusComponent)GetComponent(CoreComponentsLookup.ExpBonus); } }
+    public ExpBonusComponent expBonus { get { return (ExpBonusComponent)GetComponent(CoreComponentsLookup.ExpBonus); } }
     public bool hasExpBonus { get { return HasComponent(CoreComponentsLookup.ExpBonus); } }
 
     public void AddExpBonus(float newValue) {
-        var index = CoreComponentsLookup.ExpBonus;
-        var component = (Zalvevex.Effect.ExpBonus.ExpBonusComponent)CreateComponent(index, typeof(Zalvevex.Effect.ExpBonus.ExpBonusComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+        AddComponent(CoreComponentsLookup.ExpBonus, new ExpBonusComponent { value = newValue });
     }
 
     public void ReplaceExpBonus(float newValue) {
-        var index = CoreComponentsLookup.ExpBonus;
-        var component = (Zalvevex.Effect.ExpBonus.ExpBonusComponent)CreateComponent(index, typeof(Zalvevex.Effect.ExpBonus.ExpBonusComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+        ReplaceComponent(CoreComponentsLookup.ExpBonus, new ExpBonusComponent { value = newValue });
     }
 
     public void RemoveExpBonus() {
         RemoveComponent(CoreComponentsLookup.ExpBonus);
     }
 
-    public void AddExtraLifesChangeListener(Zalvevex.Effect.ExtraLifes.IExtraLifesChangeListener newListener) {
-        var index = CoreComponentsLookup.ExtraLifesChangeListener;
-        var component = (Zalvevex.Effect.ExtraLifes.ExtraLifesChangeListenerComponent)CreateComponent(index, typeof(Zalvevex.Effect.ExtraLifes.ExtraLifesChangeListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public ExtraLifesChangeListenerComponent extraLifesChangeListener { get { return (ExtraLifesChangeListenerComponent)GetComponent(CoreComponentsLookup.ExtraLifesChangeListener); } }
+
+    public void AddExtraLifesChangeListener(IExtraLifesChangeListener newListener) {
+        AddComponent(CoreComponentsLookup.ExtraLifesChangeListener, new ExtraLifesChangeListenerComponent { listener = newListener });
     }
 
-    public void AddPlayerDamagedListener(Zalvevex.Effect.ExtraLifes.IPlayerDamagedListener newListener) {
-        var index = CoreComponentsLookup.PlayerDamagedListener;
-        var component = (Zalvevex.Effect.ExtraLifes.PlayerDamagedListenerComponent)CreateComponent(index, typeof(Zalvevex.Effect.ExtraLifes.PlayerDamagedListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public ExtraLifesComponent extraLifes { get { return (ExtraLifesComponent)GetComponent(CoreComponentsLookup.ExtraLifes); } }
+    public bool hasExtraLifes { get { return HasComponent(CoreComponentsLookup.ExtraLifes); } }
+
+    public void AddExtraLifes(int newValue) {
+        AddComponent(CoreComponentsLookup.ExtraLifes, new ExtraLifesComponent { value = newValue });
     }
 
-    static readonly Zalvevex.Effect.Immortality.ImmortalityActiveComponent immortalityActiveComponent = new Zalvevex.Effect.Immortality.ImmortalityActiveComponent();
+    public void ReplaceExtraLifes(int newValue) {
+        ReplaceComponent(CoreComponentsLookup.ExtraLifes, new ExtraLifesComponent { value = newValue });
+    }
+
+    public PlayerDamagedListenerComponent playerDamagedListener { get { return (PlayerDamagedListenerComponent)GetComponent(CoreComponentsLookup.PlayerDamagedListener); } }
+
+    public void AddPlayerDamagedListener(IPlayerDamagedListener newListener) {
+        AddComponent(CoreComponentsLookup.PlayerDamagedListener, new PlayerDamagedListenerComponent { listener = newListener });
+    }
+
+    static readonly ImmortalityActiveComponent immortalityActiveComponent = new ImmortalityActiveComponent();
 
     public bool isImmortalityActive {
         get { return HasComponent(CoreComponentsLookup.ImmortalityActive); }
         set { if (value != isImmortalityActive) { if (value) AddComponent(CoreComponentsLookup.ImmortalityActive, immortalityActiveComponent); else RemoveComponent(CoreComponentsLookup.ImmortalityActive); } }
     }
 
-    static readonly Zalvevex.Effect.Invincibility.InvincibilityActiveComponent invincibilityActiveComponent = new Zalvevex.Effect.Invincibility.InvincibilityActiveComponent();
+    static readonly InvincibilityActiveComponent invincibilityActiveComponent = new InvincibilityActiveComponent();
 
     public bool isInvincibilityActive {
         get { return HasComponent(CoreComponentsLookup.InvincibilityActive); }
         set { if (value != isInvincibilityActive) { if (value) AddComponent(CoreComponentsLookup.InvincibilityActive, invincibilityActiveComponent); else RemoveComponent(CoreComponentsLookup.InvincibilityActive); } }
     }
 
-    public Zalvevex.Effect.Invincibility.InvincibilityViewComponent invincibilityView { get { return (Zalvevex.Effect.Invincibility.InvincibilityViewComponent)GetComponent(CoreComponentsLookup.InvincibilityView); } }
+    public InvincibilityViewComponent invincibilityView { get { return (InvincibilityViewComponent)GetComponent(CoreComponentsLookup.InvincibilityView); } }
     public bool hasInvincibilityView { get { return HasComponent(CoreComponentsLookup.InvincibilityView); } }
 
-    public void AddInvincibilityView(Zalvevex.Effect.Invincibility.IInvincibilityView newInstance) {
-        var index = CoreComponentsLookup.InvincibilityView;
-        var component = (Zalvevex.Effect.Invincibility.InvincibilityViewComponent)CreateComponent(index, typeof(Zalvevex.Effect.Invincibility.InvincibilityViewComponent));
-        component.instance = newInstance;
-        AddComponent(index, component);
+    public void AddInvincibilityView(IInvincibilityView newInstance) {
+        AddComponent(CoreComponentsLookup.InvincibilityView, new InvincibilityViewComponent { instance = newInstance });
     }
 
-    public void ReplaceInvincibilityView(Zalvevex.Effect.Invincibility.IInvincibilityView newInstance) {
-        var index = CoreComponentsLookup.InvincibilityView;
-        var component = (Zalvevex.Effect.Invincibility.InvincibilityViewComponent)CreateComponent(index, typeof(Zalvevex.Effect.Invincibility.InvincibilityViewComponent));
-        component.instance = newInstance;
-        ReplaceComponent(index, component);
+    public void ReplaceInvincibilityView(IInvincibilityView newInstance) {
+        ReplaceComponent(CoreComponentsLookup.InvincibilityView, new InvincibilityViewComponent { instance = newInstance });
     }
 
     public void RemoveInvincibilityView() {
         RemoveComponent(CoreComponentsLookup.InvincibilityView);
     }
 
-    public Zalvevex.Effect.LootCoin.LootCoinChanceComponent lootCoinChance { get { return (Zalvevex.Effect.LootCoin.LootCoinChanceComponent)GetComponent(CoreComponentsLookup.LootCoinChance); } }
+    public LootCoinChanceComponent lootCoinChance { get { return (LootCoinChanceComponent)GetComponent(CoreComponentsLookup.LootCoinChance); } }
     public bool hasLootCoinChance { get { return HasComponent(CoreComponentsLookup.LootCoinChance); } }
 
     public void AddLootCoinChance(float newValue) {
-        var index = CoreComponentsLookup.LootCoinChance;
-        var component = (Zalvevex.Effect.LootCoin.LootCoinChanceComponent)CreateComponent(index, typeof(Zalvevex.Effect.LootCoin.LootCoinChanceComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+        AddComponent(CoreComponentsLookup.LootCoinChance, new LootCoinChanceComponent { value = newValue });
     }
 
     public void ReplaceLootCoinChance(float newValue) {
-        var index = CoreComponentsLookup.LootCoinChance;
-        var component = (Zalvevex.Effect.LootCoin.LootCoinChanceComponent)CreateComponent(index, typeof(Zalvevex.Effect.LootCoin.LootCoinChanceComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+        ReplaceComponent(CoreComponentsLookup.LootCoinChance, new LootCoinChanceComponent { value = newValue });
     }
 
     public void RemoveLootCoinChance() {
         RemoveComponent(CoreComponentsLookup.LootCoinChance);
     }
 
-    static readonly Zalvevex.GameCamera.CameraTargetComponent cameraTargetComponent = new Zalvevex.GameCamera.CameraTargetComponent();
+    static readonly CameraTargetComponent cameraTargetComponent = new CameraTargetComponent();
 
     public bool isCameraTarget {
         get { return HasComponent(CoreComponentsLookup.CameraTarget); }
         set { if (value != isCameraTarget) { if (value) AddComponent(CoreComponentsLookup.CameraTarget, cameraTargetComponent); else RemoveComponent(CoreComponentsLookup.CameraTarget); } }
     }
 
-    public Zalvevex.Movement.MovementDestinationComponent movementDestination { get { return (Zalvevex.Movement.MovementDestinationComponent)GetComponent(CoreComponentsLookup.MovementDestination); } }
+    public MovementDestinationComponent movementDestination { get { return (MovementDestinationComponent)GetComponent(CoreComponentsLookup.MovementDestination); } }
     public bool hasMovementDestination { get { return HasComponent(CoreComponentsLookup.MovementDestination); } }
 
-    public void ReplaceRotationTarget(UnityEngine.Vector3 newValue) {
-        var index = CoreComponentsLookup.RotationTarget;
-        var component = (Zalvevex.Movement.RotationTargetComponent)CreateComponent(index, typeof(Zalvevex.Movement.RotationTargetComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+    public void ReplaceMovementDestination(Vector3 newValue) {
+        ReplaceComponent(CoreComponentsLookup.MovementDestination, new MovementDestinationComponent { value = newValue });
+    }
+
+    public RotationTargetComponent rotationTarget { get { return (RotationTargetComponent)GetComponent(CoreComponentsLookup.RotationTarget); } }
+
+    public void ReplaceRotationTarget(Vector3 newValue) {
+        ReplaceComponent(CoreComponentsLookup.RotationTarget, new RotationTargetComponent { value = newValue });
+    }
+
+    public SpeedModifierComponent speedModifier { get { return (SpeedModifierComponent)GetComponent(CoreComponentsLookup.SpeedModifier); } }
+    public bool hasSpeedModifier { get { return HasComponent(CoreComponentsLookup.SpeedModifier); } }
+
+    public void AddSpeedModifier(float newValue) {
+        AddComponent(CoreComponentsLookup.SpeedModifier, new SpeedModifierComponent { value = newValue });
     }
 
     public bool hasPickupDroppingNPC { get { return HasComponent(CoreComponentsLookup.PickupDroppingNPC); } }
 
-    public void AddPlayerKilledListener(Zalvevex.Player.IPlayerKilledListener newListener) {
-        var index = CoreComponentsLookup.PlayerKilledListener;
-        var component = (Zalvevex.Player.PlayerKilledListenerComponent)CreateComponent(index, typeof(Zalvevex.Player.PlayerKilledListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public void AddPickupDroppingNPC(PickupDroppingNPC newValue) {
+        AddComponent(CoreComponentsLookup.PickupDroppingNPC, new PickupDroppingNPCComponent { value = newValue });
     }
 
-    public void AddPlayerMovementDestinationListener(Zalvevex.Player.IPlayerMovementDestinationListener newListener) {
-        var index = CoreComponentsLookup.PlayerMovementDestinationListener;
-        var component = (Zalvevex.Player.PlayerMovementDestinationListenerComponent)CreateComponent(index, typeof(Zalvevex.Player.PlayerMovementDestinationListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public PlayerKilledListenerComponent playerKilledListener { get { return (PlayerKilledListenerComponent)GetComponent(CoreComponentsLookup.PlayerKilledListener); } }
+
+    public void AddPlayerKilledListener(IPlayerKilledListener newListener) {
+        AddComponent(CoreComponentsLookup.PlayerKilledListener, new PlayerKilledListenerComponent { listener = newListener });
     }
 
-    public void AddPlayerSpeedModifierListener(Zalvevex.Player.IPlayerSpeedModifierListener newListener) {
-        var index = CoreComponentsLookup.PlayerSpeedModifierListener;
-        var component = (Zalvevex.Player.PlayerSpeedModifierListenerComponent)CreateComponent(index, typeof(Zalvevex.Player.PlayerSpeedModifierListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public PlayerMovementDestinationListenerComponent playerMovementDestinationListener { get { return (PlayerMovementDestinationListenerComponent)GetComponent(CoreComponentsLookup.PlayerMovementDestinationListener); } }
+
+    public void AddPlayerMovementDestinationListener(IPlayerMovementDestinationListener newListener) {
+        AddComponent(CoreComponentsLookup.PlayerMovementDestinationListener, new PlayerMovementDestinationListenerComponent { listener = newListener });
     }
 
-    public void AddPlayerTileCoordsListener(Zalvevex.Player.IPlayerTileCoordsListener newListener) {
-        var index = CoreComponentsLookup.PlayerTileCoordsListener;
-        var component = (Zalvevex.Player.PlayerTileCoordsListenerComponent)CreateComponent(index, typeof(Zalvevex.Player.PlayerTileCoordsListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public PlayerSpeedModifierListenerComponent playerSpeedModifierListener { get { return (PlayerSpeedModifierListenerComponent)GetComponent(CoreComponentsLookup.PlayerSpeedModifierListener); } }
+
+    public void AddPlayerSpeedModifierListener(IPlayerSpeedModifierListener newListener) {
+        AddComponent(CoreComponentsLookup.PlayerSpeedModifierListener, new PlayerSpeedModifierListenerComponent { listener = newListener });
     }
 
-    static readonly Zalvevex.PlayerComponent playerComponent = new Zalvevex.PlayerComponent();
+    public PlayerTileCoordsListenerComponent playerTileCoordsListener { get { return (PlayerTileCoordsListenerComponent)GetComponent(CoreComponentsLookup.PlayerTileCoordsListener); } }
+
+    public void AddPlayerTileCoordsListener(IPlayerTileCoordsListener newListener) {
+        AddComponent(CoreComponentsLookup.PlayerTileCoordsListener, new PlayerTileCoordsListenerComponent { listener = newListener });
+    }
+
+    static readonly PlayerComponent playerComponent = new PlayerComponent();
 
     public bool isPlayer {
         get { return HasComponent(CoreComponentsLookup.Player); }
         set { if (value != isPlayer) { if (value) AddComponent(CoreComponentsLookup.Player, playerComponent); else RemoveComponent(CoreComponentsLookup.Player); } }
     }
 
-    public Zalvevex.PositionComponent position { get { return (Zalvevex.PositionComponent)GetComponent(CoreComponentsLookup.Position); } }
+    public PositionComponent position { get { return (PositionComponent)GetComponent(CoreComponentsLookup.Position); } }
     public bool hasPosition { get { return HasComponent(CoreComponentsLookup.Position); } }
 
-    public void AddRebuildBoardListener(Zalvevex.Revive.IRebuildBoardListener newListener) {
-        var index = CoreComponentsLookup.RebuildBoardListener;
-        var component = (Zalvevex.Revive.RebuildBoardListenerComponent)CreateComponent(index, typeof(Zalvevex.Revive.RebuildBoardListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public void AddPosition(Vector3 newValue) {
+        AddComponent(CoreComponentsLookup.Position, new PositionComponent { value = newValue });
     }
 
-    static readonly Zalvevex.Round.RoundPausedComponent roundPausedComponent = new Zalvevex.Round.RoundPausedComponent();
+    public void ReplacePosition(Vector3 newValue) {
+        ReplaceComponent(CoreComponentsLookup.Position, new PositionComponent { value = newValue });
+    }
+
+    static readonly RebuildBoardComponent rebuildBoardComponent = new RebuildBoardComponent();
+
+    public bool isRebuildBoard {
+        get { return HasComponent(CoreComponentsLookup.RebuildBoard); }
+        set { if (value != isRebuildBoard) { if (value) AddComponent(CoreComponentsLookup.RebuildBoard, rebuildBoardComponent); else RemoveComponent(CoreComponentsLookup.RebuildBoard); } }
+    }
+
+    public RebuildBoardListenerComponent rebuildBoardListener { get { return (RebuildBoardListenerComponent)GetComponent(CoreComponentsLookup.RebuildBoardListener); } }
+
+    public void AddRebuildBoardListener(IRebuildBoardListener newListener) {
+        AddComponent(CoreComponentsLookup.RebuildBoardListener, new RebuildBoardListenerComponent { listener = newListener });
+    }
+
+    static readonly RoundPausedComponent roundPausedComponent = new RoundPausedComponent();
 
     public bool isRoundPaused {
         get { return HasComponent(CoreComponentsLookup.RoundPaused); }

@@ -1,7 +1,3 @@
-/// <summary>
-/// Gives each Meta component its fixed slot. The constants, componentNames and componentTypes are
-/// parallel, and the slots follow the ordinal order of the full type names, as in CoreComponentsLookup.
-/// </summary>
 public static class MetaComponentsLookup {
 
     public const int BiomeChangedListener = 0;

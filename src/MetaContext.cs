@@ -1,7 +1,11 @@
-/// <summary>
-/// Holds the meta entities: saved progress, the biomes, quests, the game state and the listeners.
-/// Each unique component below is kept on its own single entity, and Set refuses a second one.
-/// </summary>
+using System;
+using Zalvevex;
+using Zalvevex.Board;
+using Zalvevex.Common;
+using Zalvevex.Inventory.MetaLevel;
+using Zalvevex.Quests;
+using Zalvevex.RateUs;
+
 public sealed class MetaContext : Entitas.Context<MetaEntity> {
 
     public MetaContext()
@@ -16,10 +20,10 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity currentBiomeEntity { get { return GetGroup(MetaMatcher.CurrentBiome).GetSingleEntity(); } }
-    public Zalvevex.Board.CurrentBiomeComponent currentBiome { get { return currentBiomeEntity.currentBiome; } }
+    public CurrentBiomeComponent currentBiome { get { return currentBiomeEntity.currentBiome; } }
     public bool hasCurrentBiome { get { return currentBiomeEntity != null; } }
 
-    public void ReplaceCurrentBiome(Zalvevex.Board.Biome newValue, float newStartDistance) {
+    public void ReplaceCurrentBiome(Biome newValue, float newStartDistance) {
         var entity = currentBiomeEntity;
         if (entity == null) {
             CreateEntity().AddCurrentBiome(newValue, newStartDistance);
@@ -29,9 +33,9 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity newUnlockedBiomeEntity { get { return GetGroup(MetaMatcher.NewUnlockedBiome).GetSingleEntity(); } }
-    public Zalvevex.Board.NewUnlockedBiomeComponent newUnlockedBiome { get { return newUnlockedBiomeEntity.newUnlockedBiome; } }
+    public NewUnlockedBiomeComponent newUnlockedBiome { get { return newUnlockedBiomeEntity.newUnlockedBiome; } }
 
-    public void ReplaceNewUnlockedBiome(Zalvevex.Board.Biome newValue) {
+    public void ReplaceNewUnlockedBiome(Biome newValue) {
         var entity = newUnlockedBiomeEntity;
         if (entity == null) {
             CreateEntity().AddNewUnlockedBiome(newValue);
@@ -41,9 +45,9 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity previousBiomeEntity { get { return GetGroup(MetaMatcher.PreviousBiome).GetSingleEntity(); } }
-    public Zalvevex.Board.PreviousBiomeComponent previousBiome { get { return previousBiomeEntity.previousBiome; } }
+    public PreviousBiomeComponent previousBiome { get { return previousBiomeEntity.previousBiome; } }
 
-    public void ReplacePreviousBiome(Zalvevex.Board.Biome newValue) {
+    public void ReplacePreviousBiome(Biome newValue) {
         var entity = previousBiomeEntity;
         if (entity == null) {
             CreateEntity().AddPreviousBiome(newValue);
@@ -53,9 +57,9 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity startingBiomeEntity { get { return GetGroup(MetaMatcher.StartingBiome).GetSingleEntity(); } }
-    public Zalvevex.Board.StartingBiomeComponent startingBiome { get { return startingBiomeEntity.startingBiome; } }
+    public StartingBiomeComponent startingBiome { get { return startingBiomeEntity.startingBiome; } }
 
-    public void ReplaceStartingBiome(Zalvevex.Board.Biome newValue) {
+    public void ReplaceStartingBiome(Biome newValue) {
         var entity = startingBiomeEntity;
         if (entity == null) {
             CreateEntity().AddStartingBiome(newValue);
@@ -65,7 +69,7 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity rewardedAdReadyEntity { get { return GetGroup(MetaMatcher.RewardedAdReady).GetSingleEntity(); } }
-    public Zalvevex.Common.RewardedAdReadyComponent rewardedAdReady { get { return rewardedAdReadyEntity.rewardedAdReady; } }
+    public RewardedAdReadyComponent rewardedAdReady { get { return rewardedAdReadyEntity.rewardedAdReady; } }
     public bool hasRewardedAdReady { get { return rewardedAdReadyEntity != null; } }
 
     public void ReplaceRewardedAdReady(bool newValue) {
@@ -93,10 +97,10 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity gameStateEntity { get { return GetGroup(MetaMatcher.GameState).GetSingleEntity(); } }
-    public Zalvevex.GameStateComponent gameState { get { return gameStateEntity.gameState; } }
+    public GameStateComponent gameState { get { return gameStateEntity.gameState; } }
     public bool hasGameState { get { return gameStateEntity != null; } }
 
-    public void ReplaceGameState(Zalvevex.GameState newCurrent, Zalvevex.GameState newPrevious) {
+    public void ReplaceGameState(GameState newCurrent, GameState newPrevious) {
         var entity = gameStateEntity;
         if (entity == null) {
             CreateEntity().AddGameState(newCurrent, newPrevious);
@@ -106,7 +110,7 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity metaLevelEntity { get { return GetGroup(MetaMatcher.MetaLevel).GetSingleEntity(); } }
-    public Zalvevex.Inventory.MetaLevel.MetaLevelComponent metaLevel { get { return metaLevelEntity.metaLevel; } }
+    public MetaLevelComponent metaLevel { get { return metaLevelEntity.metaLevel; } }
 
     public void ReplaceMetaLevel(float newValue) {
         var entity = metaLevelEntity;
@@ -118,7 +122,7 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity hasFinishedStartingQuestsEntity { get { return GetGroup(MetaMatcher.HasFinishedStartingQuests).GetSingleEntity(); } }
-    public Zalvevex.Quests.HasFinishedStartingQuestsComponent hasFinishedStartingQuests { get { return hasFinishedStartingQuestsEntity.hasFinishedStartingQuests; } }
+    public HasFinishedStartingQuestsComponent hasFinishedStartingQuests { get { return hasFinishedStartingQuestsEntity.hasFinishedStartingQuests; } }
 
     public void ReplaceHasFinishedStartingQuests(bool newValue) {
         var entity = hasFinishedStartingQuestsEntity;
@@ -130,9 +134,9 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity lastQuestClaimedDateEntity { get { return GetGroup(MetaMatcher.LastQuestClaimedDate).GetSingleEntity(); } }
-    public Zalvevex.Quests.LastQuestClaimedDateComponent lastQuestClaimedDate { get { return lastQuestClaimedDateEntity.lastQuestClaimedDate; } }
+    public LastQuestClaimedDateComponent lastQuestClaimedDate { get { return lastQuestClaimedDateEntity.lastQuestClaimedDate; } }
 
-    public void ReplaceLastQuestClaimedDate(System.DateTime newValue) {
+    public void ReplaceLastQuestClaimedDate(DateTime newValue) {
         var entity = lastQuestClaimedDateEntity;
         if (entity == null) {
             CreateEntity().AddLastQuestClaimedDate(newValue);
@@ -142,8 +146,10 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity lastRerolledQuestEntity { get { return GetGroup(MetaMatcher.LastRerolledQuest).GetSingleEntity(); } }
+    public LastRerolledQuestComponent lastRerolledQuest { get { return lastRerolledQuestEntity.lastRerolledQuest; } }
+    public bool hasLastRerolledQuest { get { return lastRerolledQuestEntity != null; } }
 
-    public void ReplaceLastRerolledQuest(Zalvevex.Quests.Quest newValue) {
+    public void ReplaceLastRerolledQuest(Quest newValue) {
         var entity = lastRerolledQuestEntity;
         if (entity == null) {
             CreateEntity().AddLastRerolledQuest(newValue);
@@ -153,9 +159,9 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity lastTimeQuestsVisibleDateEntity { get { return GetGroup(MetaMatcher.LastTimeQuestsVisibleDate).GetSingleEntity(); } }
-    public Zalvevex.Quests.LastTimeQuestsVisibleDateComponent lastTimeQuestsVisibleDate { get { return lastTimeQuestsVisibleDateEntity.lastTimeQuestsVisibleDate; } }
+    public LastTimeQuestsVisibleDateComponent lastTimeQuestsVisibleDate { get { return lastTimeQuestsVisibleDateEntity.lastTimeQuestsVisibleDate; } }
 
-    public void ReplaceLastTimeQuestsVisibleDate(System.DateTime newValue) {
+    public void ReplaceLastTimeQuestsVisibleDate(DateTime newValue) {
         var entity = lastTimeQuestsVisibleDateEntity;
         if (entity == null) {
             CreateEntity().AddLastTimeQuestsVisibleDate(newValue);
@@ -180,7 +186,7 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity startingQuestsProgressEntity { get { return GetGroup(MetaMatcher.StartingQuestsProgress).GetSingleEntity(); } }
-    public Zalvevex.Quests.StartingQuestsProgressComponent startingQuestsProgress { get { return startingQuestsProgressEntity.startingQuestsProgress; } }
+    public StartingQuestsProgressComponent startingQuestsProgress { get { return startingQuestsProgressEntity.startingQuestsProgress; } }
 
     public void ReplaceStartingQuestsProgress(int newValue) {
         var entity = startingQuestsProgressEntity;
@@ -191,7 +197,21 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
         }
     }
 
+    public MetaEntity timeToNextQuestEntity { get { return GetGroup(MetaMatcher.TimeToNextQuest).GetSingleEntity(); } }
+    public TimeToNextQuestComponent timeToNextQuest { get { return timeToNextQuestEntity.timeToNextQuest; } }
+    public bool hasTimeToNextQuest { get { return timeToNextQuestEntity != null; } }
+
+    public void ReplaceTimeToNextQuest(float newValue) {
+        var entity = timeToNextQuestEntity;
+        if (entity == null) {
+            CreateEntity().AddTimeToNextQuest(newValue);
+        } else {
+            entity.ReplaceTimeToNextQuest(newValue);
+        }
+    }
+
     public MetaEntity hasRatedUsEntity { get { return GetGroup(MetaMatcher.HasRatedUs).GetSingleEntity(); } }
+    public HasRatedUsComponent hasRatedUs { get { return hasRatedUsEntity.hasRatedUs; } }
 
     public void ReplaceHasRatedUs(bool newValue) {
         var entity = hasRatedUsEntity;
@@ -203,9 +223,9 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity lastRateUsShownDateEntity { get { return GetGroup(MetaMatcher.LastRateUsShownDate).GetSingleEntity(); } }
-    public Zalvevex.RateUs.LastRateUsShownDateComponent lastRateUsShownDate { get { return lastRateUsShownDateEntity.lastRateUsShownDate; } }
+    public LastRateUsShownDateComponent lastRateUsShownDate { get { return lastRateUsShownDateEntity.lastRateUsShownDate; } }
 
-    public void ReplaceLastRateUsShownDate(System.DateTime newValue) {
+    public void ReplaceLastRateUsShownDate(DateTime newValue) {
         var entity = lastRateUsShownDateEntity;
         if (entity == null) {
             CreateEntity().AddLastRateUsShownDate(newValue);

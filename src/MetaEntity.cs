@@ -1,374 +1,315 @@
-/// <summary>
-/// Meta entity members for the components the project uses: getter, has, Add, Replace and Remove
-/// per component with fields, and an is/flag property per flag component (one shared instance each).
-/// </summary>
+using System;
+using Zalvevex;
+using Zalvevex.Board;
+using Zalvevex.Common;
+using Zalvevex.Inventory.MetaLevel;
+using Zalvevex.Quests;
+using Zalvevex.RateUs;
+
 public sealed partial class MetaEntity : Entitas.Entity {
 
-    public Zalvevex.Board.BiomeChangedListenerComponent biomeChangedListener { get { return (Zalvevex.Board.BiomeChangedListenerComponent)GetComponent(MetaComponentsLookup.BiomeChangedListener); } }
+    public BiomeChangedListenerComponent biomeChangedListener { get { return (BiomeChangedListenerComponent)GetComponent(MetaComponentsLookup.BiomeChangedListener); } }
 
-    public void AddBiomeChangedListener(Zalvevex.Board.IBiomeChangedListener newListener) {
-        var index = MetaComponentsLookup.BiomeChangedListener;
-        var component = (Zalvevex.Board.BiomeChangedListenerComponent)CreateComponent(index, typeof(Zalvevex.Board.BiomeChangedListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public void AddBiomeChangedListener(IBiomeChangedListener newListener) {
+        AddComponent(MetaComponentsLookup.BiomeChangedListener, new BiomeChangedListenerComponent { listener = newListener });
     }
 
-    static readonly Zalvevex.Board.BonfireVisitedComponent bonfireVisitedComponent = new Zalvevex.Board.BonfireVisitedComponent();
+    static readonly BonfireVisitedComponent bonfireVisitedComponent = new BonfireVisitedComponent();
 
     public bool isBonfireVisited {
         get { return HasComponent(MetaComponentsLookup.BonfireVisited); }
         set { if (value != isBonfireVisited) { if (value) AddComponent(MetaComponentsLookup.BonfireVisited, bonfireVisitedComponent); else RemoveComponent(MetaComponentsLookup.BonfireVisited); } }
     }
 
-    public Zalvevex.Board.CurrentBiomeComponent currentBiome { get { return (Zalvevex.Board.CurrentBiomeComponent)GetComponent(MetaComponentsLookup.CurrentBiome); } }
+    public CurrentBiomeComponent currentBiome { get { return (CurrentBiomeComponent)GetComponent(MetaComponentsLookup.CurrentBiome); } }
     public bool hasCurrentBiome { get { return HasComponent(MetaComponentsLookup.CurrentBiome); } }
 
-    public void AddCurrentBiome(Zalvevex.Board.Biome newValue, float newStartDistance) {
-        var index = MetaComponentsLookup.CurrentBiome;
-        var component = (Zalvevex.Board.CurrentBiomeComponent)CreateComponent(index, typeof(Zalvevex.Board.CurrentBiomeComponent));
-        component.value = newValue;
-        component.startDistance = newStartDistance;
-        AddComponent(index, component);
+    public void AddCurrentBiome(Biome newValue, float newStartDistance) {
+        AddComponent(MetaComponentsLookup.CurrentBiome, new CurrentBiomeComponent { value = newValue, startDistance = newStartDistance });
     }
 
-    public void ReplaceCurrentBiome(Zalvevex.Board.Biome newValue, float newStartDistance) {
-        var index = MetaComponentsLookup.CurrentBiome;
-        var component = (Zalvevex.Board.CurrentBiomeComponent)CreateComponent(index, typeof(Zalvevex.Board.CurrentBiomeComponent));
-        component.value = newValue;
-        component.startDistance = newStartDistance;
-        ReplaceComponent(index, component);
+    public void ReplaceCurrentBiome(Biome newValue, float newStartDistance) {
+        ReplaceComponent(MetaComponentsLookup.CurrentBiome, new CurrentBiomeComponent { value = newValue, startDistance = newStartDistance });
     }
 
-    public Zalvevex.Board.NewUnlockedBiomeComponent newUnlockedBiome { get { return (Zalvevex.Board.NewUnlockedBiomeComponent)GetComponent(MetaComponentsLookup.NewUnlockedBiome); } }
+    public NewUnlockedBiomeComponent newUnlockedBiome { get { return (NewUnlockedBiomeComponent)GetComponent(MetaComponentsLookup.NewUnlockedBiome); } }
     public bool hasNewUnlockedBiome { get { return HasComponent(MetaComponentsLookup.NewUnlockedBiome); } }
 
-    public void AddNewUnlockedBiome(Zalvevex.Board.Biome newValue) {
-        var index = MetaComponentsLookup.NewUnlockedBiome;
-        var component = (Zalvevex.Board.NewUnlockedBiomeComponent)CreateComponent(index, typeof(Zalvevex.Board.NewUnlockedBiomeComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+    public void AddNewUnlockedBiome(Biome newValue) {
+        AddComponent(MetaComponentsLookup.NewUnlockedBiome, new NewUnlockedBiomeComponent { value = newValue });
     }
 
-    public void ReplaceNewUnlockedBiome(Zalvevex.Board.Biome newValue) {
-        var index = MetaComponentsLookup.NewUnlockedBiome;
-        var component = (Zalvevex.Board.NewUnlockedBiomeComponent)CreateComponent(index, typeof(Zalvevex.Board.NewUnlockedBiomeComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+    public void ReplaceNewUnlockedBiome(Biome newValue) {
+        ReplaceComponent(MetaComponentsLookup.NewUnlockedBiome, new NewUnlockedBiomeComponent { value = newValue });
     }
 
-    public Zalvevex.Board.NewUnlockedBiomeListenerComponent newUnlockedBiomeListener { get { return (Zalvevex.Board.NewUnlockedBiomeListenerComponent)GetComponent(MetaComponentsLookup.NewUnlockedBiomeListener); } }
+    public NewUnlockedBiomeListenerComponent newUnlockedBiomeListener { get { return (NewUnlockedBiomeListenerComponent)GetComponent(MetaComponentsLookup.NewUnlockedBiomeListener); } }
 
-    public void AddNewUnlockedBiomeListener(Zalvevex.Board.INewUnlockedBiomeListener newListener) {
-        var index = MetaComponentsLookup.NewUnlockedBiomeListener;
-        var component = (Zalvevex.Board.NewUnlockedBiomeListenerComponent)CreateComponent(index, typeof(Zalvevex.Board.NewUnlockedBiomeListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public void AddNewUnlockedBiomeListener(INewUnlockedBiomeListener newListener) {
+        AddComponent(MetaComponentsLookup.NewUnlockedBiomeListener, new NewUnlockedBiomeListenerComponent { listener = newListener });
     }
 
-    public Zalvevex.Board.PreviousBiomeComponent previousBiome { get { return (Zalvevex.Board.PreviousBiomeComponent)GetComponent(MetaComponentsLookup.PreviousBiome); } }
+    public PreviousBiomeComponent previousBiome { get { return (PreviousBiomeComponent)GetComponent(MetaComponentsLookup.PreviousBiome); } }
 
-    public void AddPreviousBiome(Zalvevex.Board.Biome newValue) {
-        var index = MetaComponentsLookup.PreviousBiome;
-        var component = (Zalvevex.Board.PreviousBiomeComponent)CreateComponent(index, typeof(Zalvevex.Board.PreviousBiomeComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+    public void AddPreviousBiome(Biome newValue) {
+        AddComponent(MetaComponentsLookup.PreviousBiome, new PreviousBiomeComponent { value = newValue });
     }
 
-    public void ReplacePreviousBiome(Zalvevex.Board.Biome newValue) {
-        var index = MetaComponentsLookup.PreviousBiome;
-        var component = (Zalvevex.Board.PreviousBiomeComponent)CreateComponent(index, typeof(Zalvevex.Board.PreviousBiomeComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+    public void ReplacePreviousBiome(Biome newValue) {
+        ReplaceComponent(MetaComponentsLookup.PreviousBiome, new PreviousBiomeComponent { value = newValue });
     }
 
-    public Zalvevex.Board.StartingBiomeComponent startingBiome { get { return (Zalvevex.Board.StartingBiomeComponent)GetComponent(MetaComponentsLookup.StartingBiome); } }
+    public StartingBiomeComponent startingBiome { get { return (StartingBiomeComponent)GetComponent(MetaComponentsLookup.StartingBiome); } }
     public bool hasStartingBiome { get { return HasComponent(MetaComponentsLookup.StartingBiome); } }
 
-    public void AddStartingBiome(Zalvevex.Board.Biome newValue) {
-        var index = MetaComponentsLookup.StartingBiome;
-        var component = (Zalvevex.Board.StartingBiomeComponent)CreateComponent(index, typeof(Zalvevex.Board.StartingBiomeComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+    public void AddStartingBiome(Biome newValue) {
+        AddComponent(MetaComponentsLookup.StartingBiome, new StartingBiomeComponent { value = newValue });
     }
 
-    public void ReplaceStartingBiome(Zalvevex.Board.Biome newValue) {
-        var index = MetaComponentsLookup.StartingBiome;
-        var component = (Zalvevex.Board.StartingBiomeComponent)CreateComponent(index, typeof(Zalvevex.Board.StartingBiomeComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+    public void ReplaceStartingBiome(Biome newValue) {
+        ReplaceComponent(MetaComponentsLookup.StartingBiome, new StartingBiomeComponent { value = newValue });
     }
 
-    public Zalvevex.Board.UnlockedBiomeComponent unlockedBiome { get { return (Zalvevex.Board.UnlockedBiomeComponent)GetComponent(MetaComponentsLookup.UnlockedBiome); } }
+    public UnlockedBiomeComponent unlockedBiome { get { return (UnlockedBiomeComponent)GetComponent(MetaComponentsLookup.UnlockedBiome); } }
     public bool hasUnlockedBiome { get { return HasComponent(MetaComponentsLookup.UnlockedBiome); } }
 
-    public void AddUnlockedBiome(Zalvevex.Board.Biome newValue) {
-        var index = MetaComponentsLookup.UnlockedBiome;
-        var component = (Zalvevex.Board.UnlockedBiomeComponent)CreateComponent(index, typeof(Zalvevex.Board.UnlockedBiomeComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+    public void AddUnlockedBiome(Biome newValue) {
+        AddComponent(MetaComponentsLookup.UnlockedBiome, new UnlockedBiomeComponent { value = newValue });
     }
 
-    public Zalvevex.Board.UnlockedBiomeListenerComponent unlockedBiomeListener { get { return (Zalvevex.Board.UnlockedBiomeListenerComponent)GetComponent(MetaComponentsLookup.UnlockedBiomeListener); } }
+    public UnlockedBiomeListenerComponent unlockedBiomeListener { get { return (UnlockedBiomeListenerComponent)GetComponent(MetaComponentsLookup.UnlockedBiomeListener); } }
 
-    public void AddUnlockedBiomeListener(Zalvevex.Board.IUnlockedBiomeListener newListener) {
-        var index = MetaComponentsLookup.UnlockedBiomeListener;
-        var component = (Zalvevex.Board.UnlockedBiomeListenerComponent)CreateComponent(index, typeof(Zalvevex.Board.UnlockedBiomeListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public void AddUnlockedBiomeListener(IUnlockedBiomeListener newListener) {
+        AddComponent(MetaComponentsLookup.UnlockedBiomeListener, new UnlockedBiomeListenerComponent { listener = newListener });
     }
 
-    static readonly Zalvevex.CloudSaveSyncCompletedComponent cloudSaveSyncCompletedComponent = new Zalvevex.CloudSaveSyncCompletedComponent();
+    static readonly CloudSaveSyncCompletedComponent cloudSaveSyncCompletedComponent = new CloudSaveSyncCompletedComponent();
 
     public bool flagCloudSaveSyncCompleted {
         get { return HasComponent(MetaComponentsLookup.CloudSaveSyncCompleted); }
         set { if (value != flagCloudSaveSyncCompleted) { if (value) AddComponent(MetaComponentsLookup.CloudSaveSyncCompleted, cloudSaveSyncCompletedComponent); else RemoveComponent(MetaComponentsLookup.CloudSaveSyncCompleted); } }
     }
 
-    public Zalvevex.Common.RewardedAdReadyComponent rewardedAdReady { get { return (Zalvevex.Common.RewardedAdReadyComponent)GetComponent(MetaComponentsLookup.RewardedAdReady); } }
+    public RewardedAdReadyComponent rewardedAdReady { get { return (RewardedAdReadyComponent)GetComponent(MetaComponentsLookup.RewardedAdReady); } }
     public bool hasRewardedAdReady { get { return HasComponent(MetaComponentsLookup.RewardedAdReady); } }
 
     public void AddRewardedAdReady(bool newValue) {
-        var index = MetaComponentsLookup.RewardedAdReady;
-        var component = (Zalvevex.Common.RewardedAdReadyComponent)CreateComponent(index, typeof(Zalvevex.Common.RewardedAdReadyComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+        AddComponent(MetaComponentsLookup.RewardedAdReady, new RewardedAdReadyComponent { value = newValue });
     }
 
     public void ReplaceRewardedAdReady(bool newValue) {
-        var index = MetaComponentsLookup.RewardedAdReady;
-        var component = (Zalvevex.Common.RewardedAdReadyComponent)CreateComponent(index, typeof(Zalvevex.Common.RewardedAdReadyComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+        ReplaceComponent(MetaComponentsLookup.RewardedAdReady, new RewardedAdReadyComponent { value = newValue });
     }
 
-    public void AddRewardedAdReadyListener(Zalvevex.Common.IRewardedAdReadyListener newListener) {
-        var index = MetaComponentsLookup.RewardedAdReadyListener;
-        var component = (Zalvevex.Common.RewardedAdReadyListenerComponent)CreateComponent(index, typeof(Zalvevex.Common.RewardedAdReadyListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public RewardedAdReadyListenerComponent rewardedAdReadyListener { get { return (RewardedAdReadyListenerComponent)GetComponent(MetaComponentsLookup.RewardedAdReadyListener); } }
+
+    public void AddRewardedAdReadyListener(IRewardedAdReadyListener newListener) {
+        AddComponent(MetaComponentsLookup.RewardedAdReadyListener, new RewardedAdReadyListenerComponent { listener = newListener });
     }
 
-    static readonly Zalvevex.Common.SaveRequestComponent saveRequestComponent = new Zalvevex.Common.SaveRequestComponent();
+    static readonly SaveRequestComponent saveRequestComponent = new SaveRequestComponent();
 
     public bool flagSaveRequest {
         get { return HasComponent(MetaComponentsLookup.SaveRequest); }
         set { if (value != flagSaveRequest) { if (value) AddComponent(MetaComponentsLookup.SaveRequest, saveRequestComponent); else RemoveComponent(MetaComponentsLookup.SaveRequest); } }
     }
 
-    static readonly Zalvevex.DestroyComponent destroyComponent = new Zalvevex.DestroyComponent();
+    static readonly DestroyComponent destroyComponent = new DestroyComponent();
 
     public bool flagDestroy {
         get { return HasComponent(MetaComponentsLookup.Destroy); }
         set { if (value != flagDestroy) { if (value) AddComponent(MetaComponentsLookup.Destroy, destroyComponent); else RemoveComponent(MetaComponentsLookup.Destroy); } }
     }
 
-    public Zalvevex.GameStateComponent gameState { get { return (Zalvevex.GameStateComponent)GetComponent(MetaComponentsLookup.GameState); } }
+    public GameStateComponent gameState { get { return (GameStateComponent)GetComponent(MetaComponentsLookup.GameState); } }
     public bool hasGameState { get { return HasComponent(MetaComponentsLookup.GameState); } }
 
-    public void AddGameState(Zalvevex.GameState newCurrent, Zalvevex.GameState newPrevious) {
-        var index = MetaComponentsLookup.GameState;
-        var component = (Zalvevex.GameStateComponent)CreateComponent(index, typeof(Zalvevex.GameStateComponent));
-        component.current = newCurrent;
-        component.previous = newPrevious;
-        AddComponent(index, component);
+    public void AddGameState(GameState newCurrent, GameState newPrevious) {
+        AddComponent(MetaComponentsLookup.GameState, new GameStateComponent { current = newCurrent, previous = newPrevious });
     }
 
-    public void ReplaceGameState(Zalvevex.GameState newCurrent, Zalvevex.GameState newPrevious) {
-        var index = MetaComponentsLookup.GameState;
-        var component = (Zalvevex.GameStateComponent)CreateComponent(index, typeof(Zalvevex.GameStateComponent));
-        component.current = newCurrent;
-        component.previous = newPrevious;
-        ReplaceComponent(index, component);
+    public void ReplaceGameState(GameState newCurrent, GameState newPrevious) {
+        ReplaceComponent(MetaComponentsLookup.GameState, new GameStateComponent { current = newCurrent, previous = newPrevious });
     }
 
-    public void AddGameStateListener(Zalvevex.IGameStateListener newListener) {
-        var index = MetaComponentsLookup.GameStateListener;
-        var component = (Zalvevex.GameStateListenerComponent)CreateComponent(index, typeof(Zalvevex.GameStateListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public GameStateListenerComponent gameStateListener { get { return (GameStateListenerComponent)GetComponent(MetaComponentsLookup.GameStateListener); } }
+
+    public void AddGameStateListener(IGameStateListener newListener) {
+        AddComponent(MetaComponentsLookup.GameStateListener, new GameStateListenerComponent { listener = newListener });
     }
 
-    public Zalvevex.Inventory.MetaLevel.MetaLevelComponent metaLevel { get { return (Zalvevex.Inventory.MetaLevel.MetaLevelComponent)GetComponent(MetaComponentsLookup.MetaLevel); } }
+    public MetaLevelComponent metaLevel { get { return (MetaLevelComponent)GetComponent(MetaComponentsLookup.MetaLevel); } }
 
     public void AddMetaLevel(float newValue) {
-        var index = MetaComponentsLookup.MetaLevel;
-        var component = (Zalvevex.Inventory.MetaLevel.MetaLevelComponent)CreateComponent(index, typeof(Zalvevex.Inventory.MetaLevel.MetaLevelComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+        AddComponent(MetaComponentsLookup.MetaLevel, new MetaLevelComponent { value = newValue });
     }
 
     public void ReplaceMetaLevel(float newValue) {
-        var index = MetaComponentsLookup.MetaLevel;
-        var component = (Zalvevex.Inventory.MetaLevel.MetaLevelComponent)CreateComponent(index, typeof(Zalvevex.Inventory.MetaLevel.MetaLevelComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+        ReplaceComponent(MetaComponentsLookup.MetaLevel, new MetaLevelComponent { value = newValue });
     }
 
-    public Zalvevex.Quests.ClaimedTimeComponent claimedTime { get { return (Zalvevex.Quests.ClaimedTimeComponent)GetComponent(MetaComponentsLookup.ClaimedTime); } }
+    public ClaimedTimeComponent claimedTime { get { return (ClaimedTimeComponent)GetComponent(MetaComponentsLookup.ClaimedTime); } }
 
-    public Zalvevex.Quests.HasFinishedStartingQuestsComponent hasFinishedStartingQuests { get { return (Zalvevex.Quests.HasFinishedStartingQuestsComponent)GetComponent(MetaComponentsLookup.HasFinishedStartingQuests); } }
+    public void AddClaimedTime(DateTime newValue) {
+        AddComponent(MetaComponentsLookup.ClaimedTime, new ClaimedTimeComponent { value = newValue });
+    }
+
+    public HasFinishedStartingQuestsComponent hasFinishedStartingQuests { get { return (HasFinishedStartingQuestsComponent)GetComponent(MetaComponentsLookup.HasFinishedStartingQuests); } }
     public bool hasHasFinishedStartingQuests { get { return HasComponent(MetaComponentsLookup.HasFinishedStartingQuests); } }
 
     public void AddHasFinishedStartingQuests(bool newValue) {
-        var index = MetaComponentsLookup.HasFinishedStartingQuests;
-        var component = (Zalvevex.Quests.HasFinishedStartingQuestsComponent)CreateComponent(index, typeof(Zalvevex.Quests.HasFinishedStartingQuestsComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+        AddComponent(MetaComponentsLookup.HasFinishedStartingQuests, new HasFinishedStartingQuestsComponent { value = newValue });
     }
 
     public void ReplaceHasFinishedStartingQuests(bool newValue) {
-        var index = MetaComponentsLookup.HasFinishedStartingQuests;
-        var component = (Zalvevex.Quests.HasFinishedStartingQuestsComponent)CreateComponent(index, typeof(Zalvevex.Quests.HasFinishedStartingQuestsComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+        ReplaceComponent(MetaComponentsLookup.HasFinishedStartingQuests, new HasFinishedStartingQuestsComponent { value = newValue });
     }
 
-    public Zalvevex.Quests.LastQuestClaimedDateComponent lastQuestClaimedDate { get { return (Zalvevex.Quests.LastQuestClaimedDateComponent)GetComponent(MetaComponentsLookup.LastQuestClaimedDate); } }
+    public LastQuestClaimedDateComponent lastQuestClaimedDate { get { return (LastQuestClaimedDateComponent)GetComponent(MetaComponentsLookup.LastQuestClaimedDate); } }
     public bool hasLastQuestClaimedDate { get { return HasComponent(MetaComponentsLookup.LastQuestClaimedDate); } }
 
-    public void AddLastQuestClaimedDate(System.DateTime newValue) {
-        var index = MetaComponentsLookup.LastQuestClaimedDate;
-        var component = (Zalvevex.Quests.LastQuestClaimedDateComponent)CreateComponent(index, typeof(Zalvevex.Quests.LastQuestClaimedDateComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+    public void AddLastQuestClaimedDate(DateTime newValue) {
+        AddComponent(MetaComponentsLookup.LastQuestClaimedDate, new LastQuestClaimedDateComponent { value = newValue });
     }
 
-    public void ReplaceLastQuestClaimedDate(System.DateTime newValue) {
-        var index = MetaComponentsLookup.LastQuestClaimedDate;
-        var component = (Zalvevex.Quests.LastQuestClaimedDateComponent)CreateComponent(index, typeof(Zalvevex.Quests.LastQuestClaimedDateComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+    public void ReplaceLastQuestClaimedDate(DateTime newValue) {
+        ReplaceComponent(MetaComponentsLookup.LastQuestClaimedDate, new LastQuestClaimedDateComponent { value = newValue });
     }
 
-    public void AddLastQuestClaimedDateListener(Zalvevex.Quests.ILastQuestClaimedDateListener newListener) {
-        var index = MetaComponentsLookup.LastQuestClaimedDateListener;
-        var component = (Zalvevex.Quests.LastQuestClaimedDateListenerComponent)CreateComponent(index, typeof(Zalvevex.Quests.LastQuestClaimedDateListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public LastQuestClaimedDateListenerComponent lastQuestClaimedDateListener { get { return (LastQuestClaimedDateListenerComponent)GetComponent(MetaComponentsLookup.LastQuestClaimedDateListener); } }
+
+    public void AddLastQuestClaimedDateListener(ILastQuestClaimedDateListener newListener) {
+        AddComponent(MetaComponentsLookup.LastQuestClaimedDateListener, new LastQuestClaimedDateListenerComponent { listener = newListener });
     }
 
-    public void AddLastRerolledQuest(Zalvevex.Quests.Quest newValue) {
-        var index = MetaComponentsLookup.LastRerolledQuest;
-        var component = (Zalvevex.Quests.LastRerolledQuestComponent)CreateComponent(index, typeof(Zalvevex.Quests.LastRerolledQuestComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+    public LastRerolledQuestComponent lastRerolledQuest { get { return (LastRerolledQuestComponent)GetComponent(MetaComponentsLookup.LastRerolledQuest); } }
+    public bool hasLastRerolledQuest { get { return HasComponent(MetaComponentsLookup.LastRerolledQuest); } }
+
+    public void AddLastRerolledQuest(Quest newValue) {
+        AddComponent(MetaComponentsLookup.LastRerolledQuest, new LastRerolledQuestComponent { value = newValue });
     }
 
-    public void ReplaceLastRerolledQuest(Zalvevex.Quests.Quest newValue) {
-        var index = MetaComponentsLookup.LastRerolledQuest;
-        var component = (Zalvevex.Quests.LastRerolledQuestComponent)CreateComponent(index, typeof(Zalvevex.Quests.LastRerolledQuestComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+    public void ReplaceLastRerolledQuest(Quest newValue) {
+        ReplaceComponent(MetaComponentsLookup.LastRerolledQuest, new LastRerolledQuestComponent { value = newValue });
     }
 
-    public Zalvevex.Quests.LastTimeQuestsVisibleDateComponent lastTimeQuestsVisibleDate { get { return (Zalvevex.Quests.LastTimeQuestsVisibleDateComponent)GetComponent(MetaComponentsLookup.LastTimeQuestsVisibleDate); } }
+    public LastTimeQuestsVisibleDateComponent lastTimeQuestsVisibleDate { get { return (LastTimeQuestsVisibleDateComponent)GetComponent(MetaComponentsLookup.LastTimeQuestsVisibleDate); } }
     public bool hasLastTimeQuestsVisibleDate { get { return HasComponent(MetaComponentsLookup.LastTimeQuestsVisibleDate); } }
 
-    public void AddLastTimeQuestsVisibleDate(System.DateTime newValue) {
-        var index = MetaComponentsLookup.LastTimeQuestsVisibleDate;
-        var component = (Zalvevex.Quests.LastTimeQuestsVisibleDateComponent)CreateComponent(index, typeof(Zalvevex.Quests.LastTimeQuestsVisibleDateComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+    public void AddLastTimeQuestsVisibleDate(DateTime newValue) {
+        AddComponent(MetaComponentsLookup.LastTimeQuestsVisibleDate, new LastTimeQuestsVisibleDateComponent { value = newValue });
     }
 
-    public void ReplaceLastTimeQuestsVisibleDate(System.DateTime newValue) {
-        var index = MetaComponentsLookup.LastTimeQuestsVisibleDate;
-        var component = (Zalvevex.Quests.LastTimeQuestsVisibleDateComponent)CreateComponent(index, typeof(Zalvevex.Quests.LastTimeQuestsVisibleDateComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+    public void ReplaceLastTimeQuestsVisibleDate(DateTime newValue) {
+        ReplaceComponent(MetaComponentsLookup.LastTimeQuestsVisibleDate, new LastTimeQuestsVisibleDateComponent { value = newValue });
     }
 
-    public void AddLastTimeQuestsVisibleDateListener(Zalvevex.Quests.ILastTimeQuestsVisibleDateListener newListener) {
-        var index = MetaComponentsLookup.LastTimeQuestsVisibleDateListener;
-        var component = (Zalvevex.Quests.LastTimeQuestsVisibleDateListenerComponent)CreateComponent(index, typeof(Zalvevex.Quests.LastTimeQuestsVisibleDateListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public LastTimeQuestsVisibleDateListenerComponent lastTimeQuestsVisibleDateListener { get { return (LastTimeQuestsVisibleDateListenerComponent)GetComponent(MetaComponentsLookup.LastTimeQuestsVisibleDateListener); } }
+
+    public void AddLastTimeQuestsVisibleDateListener(ILastTimeQuestsVisibleDateListener newListener) {
+        AddComponent(MetaComponentsLookup.LastTimeQuestsVisibleDateListener, new LastTimeQuestsVisibleDateListenerComponent { listener = newListener });
     }
 
-    static readonly Zalvevex.Quests.NewQuestForcedComponent newQuestForcedComponent = new Zalvevex.Quests.NewQuestForcedComponent();
+    static readonly NewQuestForcedComponent newQuestForcedComponent = new NewQuestForcedComponent();
 
     public bool isNewQuestForced {
         get { return HasComponent(MetaComponentsLookup.NewQuestForced); }
         set { if (value != isNewQuestForced) { if (value) AddComponent(MetaComponentsLookup.NewQuestForced, newQuestForcedComponent); else RemoveComponent(MetaComponentsLookup.NewQuestForced); } }
     }
 
-    public Zalvevex.Quests.ProgressComponent progress { get { return (Zalvevex.Quests.ProgressComponent)GetComponent(MetaComponentsLookup.Progress); } }
+    public ProgressComponent progress { get { return (ProgressComponent)GetComponent(MetaComponentsLookup.Progress); } }
 
-    public Zalvevex.Quests.QuestAssetComponent questAsset { get { return (Zalvevex.Quests.QuestAssetComponent)GetComponent(MetaComponentsLookup.QuestAsset); } }
+    public void AddProgress(int newValue) {
+        AddComponent(MetaComponentsLookup.Progress, new ProgressComponent { value = newValue });
+    }
+
+    public QuestAssetComponent questAsset { get { return (QuestAssetComponent)GetComponent(MetaComponentsLookup.QuestAsset); } }
+
+    public void AddQuestAsset(Quest newAsset) {
+        AddComponent(MetaComponentsLookup.QuestAsset, new QuestAssetComponent { asset = newAsset });
+    }
 
     public bool hasQuest { get { return HasComponent(MetaComponentsLookup.Quest); } }
 
-    public Zalvevex.Quests.QuestGoalComponent questGoal { get { return (Zalvevex.Quests.QuestGoalComponent)GetComponent(MetaComponentsLookup.QuestGoal); } }
-    public bool hasQuestGoal { get { return HasComponent(MetaComponentsLookup.QuestGoal); } }
-
-    public void AddQuestListener(Zalvevex.Quests.IQuestListener newListener) {
-        var index = MetaComponentsLookup.QuestListener;
-        var component = (Zalvevex.Quests.QuestListenerComponent)CreateComponent(index, typeof(Zalvevex.Quests.QuestListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public void AddQuest() {
+        var index = MetaComponentsLookup.Quest;
+        AddComponent(index, CreateComponent(index, typeof(QuestComponent)));
     }
 
-    public Zalvevex.Quests.QuestParametersComponent questParameters { get { return (Zalvevex.Quests.QuestParametersComponent)GetComponent(MetaComponentsLookup.QuestParameters); } }
+    public QuestGoalComponent questGoal { get { return (QuestGoalComponent)GetComponent(MetaComponentsLookup.QuestGoal); } }
+    public bool hasQuestGoal { get { return HasComponent(MetaComponentsLookup.QuestGoal); } }
+
+    public void AddQuestGoal(int newValue) {
+        AddComponent(MetaComponentsLookup.QuestGoal, new QuestGoalComponent { value = newValue });
+    }
+
+    public QuestListenerComponent questListener { get { return (QuestListenerComponent)GetComponent(MetaComponentsLookup.QuestListener); } }
+
+    public void AddQuestListener(IQuestListener newListener) {
+        AddComponent(MetaComponentsLookup.QuestListener, new QuestListenerComponent { listener = newListener });
+    }
+
+    public QuestParametersComponent questParameters { get { return (QuestParametersComponent)GetComponent(MetaComponentsLookup.QuestParameters); } }
     public bool hasQuestParameters { get { return HasComponent(MetaComponentsLookup.QuestParameters); } }
 
-    public Zalvevex.Quests.QuestTierComponent questTier { get { return (Zalvevex.Quests.QuestTierComponent)GetComponent(MetaComponentsLookup.QuestTier); } }
+    public void AddQuestParameters(string[] newParameters) {
+        AddComponent(MetaComponentsLookup.QuestParameters, new QuestParametersComponent { parameters = newParameters });
+    }
+
+    public QuestTierComponent questTier { get { return (QuestTierComponent)GetComponent(MetaComponentsLookup.QuestTier); } }
     public bool hasQuestTier { get { return HasComponent(MetaComponentsLookup.QuestTier); } }
 
-    public Zalvevex.Quests.StartingQuestsProgressComponent startingQuestsProgress { get { return (Zalvevex.Quests.StartingQuestsProgressComponent)GetComponent(MetaComponentsLookup.StartingQuestsProgress); } }
+    public void AddQuestTier(int newValue) {
+        AddComponent(MetaComponentsLookup.QuestTier, new QuestTierComponent { value = newValue });
+    }
+
+    public StartingQuestsProgressComponent startingQuestsProgress { get { return (StartingQuestsProgressComponent)GetComponent(MetaComponentsLookup.StartingQuestsProgress); } }
     public bool hasStartingQuestsProgress { get { return HasComponent(MetaComponentsLookup.StartingQuestsProgress); } }
 
     public void AddStartingQuestsProgress(int newValue) {
-        var index = MetaComponentsLookup.StartingQuestsProgress;
-        var component = (Zalvevex.Quests.StartingQuestsProgressComponent)CreateComponent(index, typeof(Zalvevex.Quests.StartingQuestsProgressComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+        AddComponent(MetaComponentsLookup.StartingQuestsProgress, new StartingQuestsProgressComponent { value = newValue });
     }
 
     public void ReplaceStartingQuestsProgress(int newValue) {
-        var index = MetaComponentsLookup.StartingQuestsProgress;
-        var component = (Zalvevex.Quests.StartingQuestsProgressComponent)CreateComponent(index, typeof(Zalvevex.Quests.StartingQuestsProgressComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+        ReplaceComponent(MetaComponentsLookup.StartingQuestsProgress, new StartingQuestsProgressComponent { value = newValue });
     }
 
-    public void AddTimeToNextQuestListener(Zalvevex.Quests.ITimeToNextQuestListener newListener) {
-        var index = MetaComponentsLookup.TimeToNextQuestListener;
-        var component = (Zalvevex.Quests.TimeToNextQuestListenerComponent)CreateComponent(index, typeof(Zalvevex.Quests.TimeToNextQuestListenerComponent));
-        component.listener = newListener;
-        AddComponent(index, component);
+    public TimeToNextQuestComponent timeToNextQuest { get { return (TimeToNextQuestComponent)GetComponent(MetaComponentsLookup.TimeToNextQuest); } }
+    public bool hasTimeToNextQuest { get { return HasComponent(MetaComponentsLookup.TimeToNextQuest); } }
+
+    public void AddTimeToNextQuest(float newValue) {
+        AddComponent(MetaComponentsLookup.TimeToNextQuest, new TimeToNextQuestComponent { value = newValue });
     }
 
-    public Zalvevex.RateUs.HasRatedUsComponent hasRatedUs { get { return (Zalvevex.RateUs.HasRatedUsComponent)GetComponent(MetaComponentsLookup.HasRatedUs); } }
+    public void ReplaceTimeToNextQuest(float newValue) {
+        ReplaceComponent(MetaComponentsLookup.TimeToNextQuest, new TimeToNextQuestComponent { value = newValue });
+    }
+
+    public TimeToNextQuestListenerComponent timeToNextQuestListener { get { return (TimeToNextQuestListenerComponent)GetComponent(MetaComponentsLookup.TimeToNextQuestListener); } }
+
+    public void AddTimeToNextQuestListener(ITimeToNextQuestListener newListener) {
+        AddComponent(MetaComponentsLookup.TimeToNextQuestListener, new TimeToNextQuestListenerComponent { listener = newListener });
+    }
+
+    public HasRatedUsComponent hasRatedUs { get { return (HasRatedUsComponent)GetComponent(MetaComponentsLookup.HasRatedUs); } }
     public bool hasHasRatedUs { get { return HasComponent(MetaComponentsLookup.HasRatedUs); } }
 
     public void AddHasRatedUs(bool newValue) {
-        var index = MetaComponentsLookup.HasRatedUs;
-        var component = (Zalvevex.RateUs.HasRatedUsComponent)CreateComponent(index, typeof(Zalvevex.RateUs.HasRatedUsComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+        AddComponent(MetaComponentsLookup.HasRatedUs, new HasRatedUsComponent { value = newValue });
     }
 
     public void ReplaceHasRatedUs(bool newValue) {
-        var index = MetaComponentsLookup.HasRatedUs;
-        var component = (Zalvevex.RateUs.HasRatedUsComponent)CreateComponent(index, typeof(Zalvevex.RateUs.HasRatedUsComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+        ReplaceComponent(MetaComponentsLookup.HasRatedUs, new HasRatedUsComponent { value = newValue });
     }
 
-    public Zalvevex.RateUs.LastRateUsShownDateComponent lastRateUsShownDate { get { return (Zalvevex.RateUs.LastRateUsShownDateComponent)GetComponent(MetaComponentsLookup.LastRateUsShownDate); } }
+    public LastRateUsShownDateComponent lastRateUsShownDate { get { return (LastRateUsShownDateComponent)GetComponent(MetaComponentsLookup.LastRateUsShownDate); } }
     public bool hasLastRateUsShownDate { get { return HasComponent(MetaComponentsLookup.LastRateUsShownDate); } }
 
-    public void AddLastRateUsShownDate(System.DateTime newValue) {
-        var index = MetaComponentsLookup.LastRateUsShownDate;
-        var component = (Zalvevex.RateUs.LastRateUsShownDateComponent)CreateComponent(index, typeof(Zalvevex.RateUs.LastRateUsShownDateComponent));
-        component.value = newValue;
-        AddComponent(index, component);
+    public void AddLastRateUsShownDate(DateTime newValue) {
+        AddComponent(MetaComponentsLookup.LastRateUsShownDate, new LastRateUsShownDateComponent { value = newValue });
     }
 
-    public void ReplaceLastRateUsShownDate(System.DateTime newValue) {
-        var index = MetaComponentsLookup.LastRateUsShownDate;
-        var component = (Zalvevex.RateUs.LastRateUsShownDateComponent)CreateComponent(index, typeof(Zalvevex.RateUs.LastRateUsShownDateComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
+    public void ReplaceLastRateUsShownDate(DateTime newValue) {
+        ReplaceComponent(MetaComponentsLookup.LastRateUsShownDate, new LastRateUsShownDateComponent { value = newValue });
     }
 }

@@ -1,92 +1,83 @@
-/// <summary>
-/// One cached matcher per Meta component that is grouped or collected on, and the AllOf/AnyOf
-/// helpers. Each matcher carries the component names so that it prints readably.
-/// </summary>
+using Entitas;
+
 public sealed partial class MetaMatcher {
 
-    static Entitas.IMatcher<MetaEntity> Create(int index) {
-        var matcher = (Entitas.Matcher<MetaEntity>)Entitas.Matcher<MetaEntity>.AllOf(index);
+    static IMatcher<MetaEntity> Create(int index) {
+        var matcher = (Matcher<MetaEntity>)Matcher<MetaEntity>.AllOf(index);
         matcher.componentNames = MetaComponentsLookup.componentNames;
         return matcher;
     }
 
-    public static Entitas.IAllOfMatcher<MetaEntity> AllOf(params Entitas.IMatcher<MetaEntity>[] matchers) {
-        return Entitas.Matcher<MetaEntity>.AllOf(matchers);
+    public static IAllOfMatcher<MetaEntity> AllOf(params IMatcher<MetaEntity>[] matchers) {
+        return Matcher<MetaEntity>.AllOf(matchers);
     }
 
-    public static Entitas.IAnyOfMatcher<MetaEntity> AnyOf(params Entitas.IMatcher<MetaEntity>[] matchers) {
-        return Entitas.Matcher<MetaEntity>.AnyOf(matchers);
+    public static IAnyOfMatcher<MetaEntity> AnyOf(params IMatcher<MetaEntity>[] matchers) {
+        return Matcher<MetaEntity>.AnyOf(matchers);
     }
 
-    static Entitas.IMatcher<MetaEntity> _matcherBiomeChangedListener;
-    public static Entitas.IMatcher<MetaEntity> BiomeChangedListener { get { return _matcherBiomeChangedListener ?? (_matcherBiomeChangedListener = Create(MetaComponentsLookup.BiomeChangedListener)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherBonfireVisited;
-    public static Entitas.IMatcher<MetaEntity> BonfireVisited { get { return _matcherBonfireVisited ?? (_matcherBonfireVisited = Create(MetaComponentsLookup.BonfireVisited)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherCurrentBiome;
-    public static Entitas.IMatcher<MetaEntity> CurrentBiome { get { return _matcherCurrentBiome ?? (_matcherCurrentBiome = Create(MetaComponentsLookup.CurrentBiome)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherNewUnlockedBiome;
-    public static Entitas.IMatcher<MetaEntity> NewUnlockedBiome { get { return _matcherNewUnlockedBiome ?? (_matcherNewUnlockedBiome = Create(MetaComponentsLookup.NewUnlockedBiome)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherNewUnlockedBiomeListener;
-    public static Entitas.IMatcher<MetaEntity> NewUnlockedBiomeListener { get { return _matcherNewUnlockedBiomeListener ?? (_matcherNewUnlockedBiomeListener = Create(MetaComponentsLookup.NewUnlockedBiomeListener)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherPreviousBiome;
-    public static Entitas.IMatcher<MetaEntity> PreviousBiome { get { return _matcherPreviousBiome ?? (_matcherPreviousBiome = Create(MetaComponentsLookup.PreviousBiome)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherStartingBiome;
-    public static Entitas.IMatcher<MetaEntity> StartingBiome { get { return _matcherStartingBiome ?? (_matcherStartingBiome = Create(MetaComponentsLookup.StartingBiome)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherUnlockedBiome;
-    public static Entitas.IMatcher<MetaEntity> UnlockedBiome { get { return _matcherUnlockedBiome ?? (_matcherUnlockedBiome = Create(MetaComponentsLookup.UnlockedBiome)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherUnlockedBiomeListener;
-    public static Entitas.IMatcher<MetaEntity> UnlockedBiomeListener { get { return _matcherUnlockedBiomeListener ?? (_matcherUnlockedBiomeListener = Create(MetaComponentsLookup.UnlockedBiomeListener)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherCloudSaveSyncCompleted;
-    public static Entitas.IMatcher<MetaEntity> CloudSaveSyncCompleted { get { return _matcherCloudSaveSyncCompleted ?? (_matcherCloudSaveSyncCompleted = Create(MetaComponentsLookup.CloudSaveSyncCompleted)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherRewardedAdReady;
-    public static Entitas.IMatcher<MetaEntity> RewardedAdReady { get { return _matcherRewardedAdReady ?? (_matcherRewardedAdReady = Create(MetaComponentsLookup.RewardedAdReady)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherSaveRequest;
-    public static Entitas.IMatcher<MetaEntity> SaveRequest { get { return _matcherSaveRequest ?? (_matcherSaveRequest = Create(MetaComponentsLookup.SaveRequest)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherDestroy;
-    public static Entitas.IMatcher<MetaEntity> Destroy { get { return _matcherDestroy ?? (_matcherDestroy = Create(MetaComponentsLookup.Destroy)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherGameState;
-    public static Entitas.IMatcher<MetaEntity> GameState { get { return _matcherGameState ?? (_matcherGameState = Create(MetaComponentsLookup.GameState)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherMetaLevel;
-    public static Entitas.IMatcher<MetaEntity> MetaLevel { get { return _matcherMetaLevel ?? (_matcherMetaLevel = Create(MetaComponentsLookup.MetaLevel)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherHasFinishedStartingQuests;
-    public static Entitas.IMatcher<MetaEntity> HasFinishedStartingQuests { get { return _matcherHasFinishedStartingQuests ?? (_matcherHasFinishedStartingQuests = Create(MetaComponentsLookup.HasFinishedStartingQuests)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherLastQuestClaimedDate;
-    public static Entitas.IMatcher<MetaEntity> LastQuestClaimedDate { get { return _matcherLastQuestClaimedDate ?? (_matcherLastQuestClaimedDate = Create(MetaComponentsLookup.LastQuestClaimedDate)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherLastRerolledQuest;
-    public static Entitas.IMatcher<MetaEntity> LastRerolledQuest { get { return _matcherLastRerolledQuest ?? (_matcherLastRerolledQuest = Create(MetaComponentsLookup.LastRerolledQuest)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherLastTimeQuestsVisibleDate;
-    public static Entitas.IMatcher<MetaEntity> LastTimeQuestsVisibleDate { get { return _matcherLastTimeQuestsVisibleDate ?? (_matcherLastTimeQuestsVisibleDate = Create(MetaComponentsLookup.LastTimeQuestsVisibleDate)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherNewQuestForced;
-    public static Entitas.IMatcher<MetaEntity> NewQuestForced { get { return _matcherNewQuestForced ?? (_matcherNewQuestForced = Create(MetaComponentsLookup.NewQuestForced)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherQuest;
-    public static Entitas.IMatcher<MetaEntity> Quest { get { return _matcherQuest ?? (_matcherQuest = Create(MetaComponentsLookup.Quest)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherStartingQuestsProgress;
-    public static Entitas.IMatcher<MetaEntity> StartingQuestsProgress { get { return _matcherStartingQuestsProgress ?? (_matcherStartingQuestsProgress = Create(MetaComponentsLookup.StartingQuestsProgress)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherHasRatedUs;
-    public static Entitas.IMatcher<MetaEntity> HasRatedUs { get { return _matcherHasRatedUs ?? (_matcherHasRatedUs = Create(MetaComponentsLookup.HasRatedUs)); } }
-
-    static Entitas.IMatcher<MetaEntity> _matcherLastRateUsShownDate;
-    public static Entitas.IMatcher<MetaEntity> LastRateUsShownDate { get { return _matcherLastRateUsShownDate ?? (_matcherLastRateUsShownDate = Create(MetaComponentsLookup.LastRateUsShownDate)); } }
+    static IMatcher<MetaEntity> _matcherBiomeChangedListener;
+    public static IMatcher<MetaEntity> BiomeChangedListener => _matcherBiomeChangedListener ??= Create(MetaComponentsLookup.BiomeChangedListener);
+    static IMatcher<MetaEntity> _matcherBonfireVisited;
+    public static IMatcher<MetaEntity> BonfireVisited => _matcherBonfireVisited ??= Create(MetaComponentsLookup.BonfireVisited);
+    static IMatcher<MetaEntity> _matcherCurrentBiome;
+    public static IMatcher<MetaEntity> CurrentBiome => _matcherCurrentBiome ??= Create(MetaComponentsLookup.CurrentBiome);
+    static IMatcher<MetaEntity> _matcherNewUnlockedBiome;
+    public static IMatcher<MetaEntity> NewUnlockedBiome => _matcherNewUnlockedBiome ??= Create(MetaComponentsLookup.NewUnlockedBiome);
+    static IMatcher<MetaEntity> _matcherNewUnlockedBiomeListener;
+    public static IMatcher<MetaEntity> NewUnlockedBiomeListener => _matcherNewUnlockedBiomeListener ??= Create(MetaComponentsLookup.NewUnlockedBiomeListener);
+    static IMatcher<MetaEntity> _matcherPreviousBiome;
+    public static IMatcher<MetaEntity> PreviousBiome => _matcherPreviousBiome ??= Create(MetaComponentsLookup.PreviousBiome);
+    static IMatcher<MetaEntity> _matcherStartingBiome;
+    public static IMatcher<MetaEntity> StartingBiome => _matcherStartingBiome ??= Create(MetaComponentsLookup.StartingBiome);
+    static IMatcher<MetaEntity> _matcherUnlockedBiome;
+    public static IMatcher<MetaEntity> UnlockedBiome => _matcherUnlockedBiome ??= Create(MetaComponentsLookup.UnlockedBiome);
+    static IMatcher<MetaEntity> _matcherUnlockedBiomeListener;
+    public static IMatcher<MetaEntity> UnlockedBiomeListener => _matcherUnlockedBiomeListener ??= Create(MetaComponentsLookup.UnlockedBiomeListener);
+    static IMatcher<MetaEntity> _matcherCloudSaveSyncCompleted;
+    public static IMatcher<MetaEntity> CloudSaveSyncCompleted => _matcherCloudSaveSyncCompleted ??= Create(MetaComponentsLookup.CloudSaveSyncCompleted);
+    static IMatcher<MetaEntity> _matcherRewardedAdReady;
+    public static IMatcher<MetaEntity> RewardedAdReady => _matcherRewardedAdReady ??= Create(MetaComponentsLookup.RewardedAdReady);
+    static IMatcher<MetaEntity> _matcherRewardedAdReadyListener;
+    public static IMatcher<MetaEntity> RewardedAdReadyListener => _matcherRewardedAdReadyListener ??= Create(MetaComponentsLookup.RewardedAdReadyListener);
+    static IMatcher<MetaEntity> _matcherSaveRequest;
+    public static IMatcher<MetaEntity> SaveRequest => _matcherSaveRequest ??= Create(MetaComponentsLookup.SaveRequest);
+    static IMatcher<MetaEntity> _matcherDestroy;
+    public static IMatcher<MetaEntity> Destroy => _matcherDestroy ??= Create(MetaComponentsLookup.Destroy);
+    static IMatcher<MetaEntity> _matcherGameState;
+    public static IMatcher<MetaEntity> GameState => _matcherGameState ??= Create(MetaComponentsLookup.GameState);
+    static IMatcher<MetaEntity> _matcherGameStateListener;
+    public static IMatcher<MetaEntity> GameStateListener => _matcherGameStateListener ??= Create(MetaComponentsLookup.GameStateListener);
+    static IMatcher<MetaEntity> _matcherMetaLevel;
+    public static IMatcher<MetaEntity> MetaLevel => _matcherMetaLevel ??= Create(MetaComponentsLookup.MetaLevel);
+    static IMatcher<MetaEntity> _matcherHasFinishedStartingQuests;
+    public static IMatcher<MetaEntity> HasFinishedStartingQuests => _matcherHasFinishedStartingQuests ??= Create(MetaComponentsLookup.HasFinishedStartingQuests);
+    static IMatcher<MetaEntity> _matcherLastQuestClaimedDate;
+    public static IMatcher<MetaEntity> LastQuestClaimedDate => _matcherLastQuestClaimedDate ??= Create(MetaComponentsLookup.LastQuestClaimedDate);
+    static IMatcher<MetaEntity> _matcherLastQuestClaimedDateListener;
+    public static IMatcher<MetaEntity> LastQuestClaimedDateListener => _matcherLastQuestClaimedDateListener ??= Create(MetaComponentsLookup.LastQuestClaimedDateListener);
+    static IMatcher<MetaEntity> _matcherLastRerolledQuest;
+    public static IMatcher<MetaEntity> LastRerolledQuest => _matcherLastRerolledQuest ??= Create(MetaComponentsLookup.LastRerolledQuest);
+    static IMatcher<MetaEntity> _matcherLastTimeQuestsVisibleDate;
+    public static IMatcher<MetaEntity> LastTimeQuestsVisibleDate => _matcherLastTimeQuestsVisibleDate ??= Create(MetaComponentsLookup.LastTimeQuestsVisibleDate);
+    static IMatcher<MetaEntity> _matcherLastTimeQuestsVisibleDateListener;
+    public static IMatcher<MetaEntity> LastTimeQuestsVisibleDateListener => _matcherLastTimeQuestsVisibleDateListener ??= Create(MetaComponentsLookup.LastTimeQuestsVisibleDateListener);
+    static IMatcher<MetaEntity> _matcherNewQuestForced;
+    public static IMatcher<MetaEntity> NewQuestForced => _matcherNewQuestForced ??= Create(MetaComponentsLookup.NewQuestForced);
+    static IMatcher<MetaEntity> _matcherProgress;
+    public static IMatcher<MetaEntity> Progress => _matcherProgress ??= Create(MetaComponentsLookup.Progress);
+    static IMatcher<MetaEntity> _matcherQuest;
+    public static IMatcher<MetaEntity> Quest => _matcherQuest ??= Create(MetaComponentsLookup.Quest);
+    static IMatcher<MetaEntity> _matcherQuestListener;
+    public static IMatcher<MetaEntity> QuestListener => _matcherQuestListener ??= Create(MetaComponentsLookup.QuestListener);
+    static IMatcher<MetaEntity> _matcherStartingQuestsProgress;
+    public static IMatcher<MetaEntity> StartingQuestsProgress => _matcherStartingQuestsProgress ??= Create(MetaComponentsLookup.StartingQuestsProgress);
+    static IMatcher<MetaEntity> _matcherTimeToNextQuest;
+    public static IMatcher<MetaEntity> TimeToNextQuest => _matcherTimeToNextQuest ??= Create(MetaComponentsLookup.TimeToNextQuest);
+    static IMatcher<MetaEntity> _matcherTimeToNextQuestListener;
+    public static IMatcher<MetaEntity> TimeToNextQuestListener => _matcherTimeToNextQuestListener ??= Create(MetaComponentsLookup.TimeToNextQuestListener);
+    static IMatcher<MetaEntity> _matcherHasRatedUs;
+    public static IMatcher<MetaEntity> HasRatedUs => _matcherHasRatedUs ??= Create(MetaComponentsLookup.HasRatedUs);
+    static IMatcher<MetaEntity> _matcherLastRateUsShownDate;
+    public static IMatcher<MetaEntity> LastRateUsShownDate => _matcherLastRateUsShownDate ??= Create(MetaComponentsLookup.LastRateUsShownDate);
 }

@@ -1,6 +1,3 @@
-/// <summary>
-/// Gives each Tiles component its fixed slot, in the ordinal order of the full type names.
-/// </summary>
 public static class TilesComponentsLookup {
 
     public const int Biome = 0;

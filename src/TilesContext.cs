@@ -1,6 +1,3 @@
-/// <summary>
-/// Holds one entity per board tile.
-/// </summary>
 public sealed class TilesContext : Entitas.Context<TilesEntity> {
 
     public TilesContext()

@@ -1,6 +1,3 @@
-/// <summary>
-/// Gives each Ui component its fixed slot, in the ordinal order of the full type names.
-/// </summary>
 public static class UiComponentsLookup {
 
     public const int ShopTargetPanel = 0;

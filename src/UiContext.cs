@@ -1,6 +1,3 @@
-/// <summary>
-/// Holds the UI entities.
-/// </summary>
 public sealed class UiContext : Entitas.Context<UiEntity> {
 
     public UiContext()

@@ -1,26 +1,23 @@
-/// <summary>
-/// One cached matcher per Ui component that is grouped or collected on, and the AllOf/AnyOf
-/// helpers. Each matcher carries the component names so that it prints readably.
-/// </summary>
+using Entitas;
+
 public sealed partial class UiMatcher {
 
-    static Entitas.IMatcher<UiEntity> Create(int index) {
-        var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(index);
+    static IMatcher<UiEntity> Create(int index) {
+        var matcher = (Matcher<UiEntity>)Matcher<UiEntity>.AllOf(index);
         matcher.componentNames = UiComponentsLookup.componentNames;
         return matcher;
     }
 
-    public static Entitas.IAllOfMatcher<UiEntity> AllOf(params Entitas.IMatcher<UiEntity>[] matchers) {
-        return Entitas.Matcher<UiEntity>.AllOf(matchers);
+    public static IAllOfMatcher<UiEntity> AllOf(params IMatcher<UiEntity>[] matchers) {
+        return Matcher<UiEntity>.AllOf(matchers);
     }
 
-    public static Entitas.IAnyOfMatcher<UiEntity> AnyOf(params Entitas.IMatcher<UiEntity>[] matchers) {
-        return Entitas.Matcher<UiEntity>.AnyOf(matchers);
+    public static IAnyOfMatcher<UiEntity> AnyOf(params IMatcher<UiEntity>[] matchers) {
+        return Matcher<UiEntity>.AnyOf(matchers);
     }
 
-    static Entitas.IMatcher<UiEntity> _matcherShopTargetPanel;
-    public static Entitas.IMatcher<UiEntity> ShopTargetPanel { get { return _matcherShopTargetPanel ?? (_matcherShopTargetPanel = Create(UiComponentsLookup.ShopTargetPanel)); } }
-
-    static Entitas.IMatcher<UiEntity> _matcherShopTargetPanelListener;
-    public static Entitas.IMatcher<UiEntity> ShopTargetPanelListener { get { return _matcherShopTargetPanelListener ?? (_matcherShopTargetPanelListener = Create(UiComponentsLookup.ShopTargetPanelListener)); } }
+    static IMatcher<UiEntity> _matcherShopTargetPanel;
+    public static IMatcher<UiEntity> ShopTargetPanel => _matcherShopTargetPanel ??= Create(UiComponentsLookup.ShopTargetPanel);
+    static IMatcher<UiEntity> _matcherShopTargetPanelListener;
+    public static IMatcher<UiEntity> ShopTargetPanelListener => _matcherShopTargetPanelListener ??= Create(UiComponentsLookup.ShopTargetPanelListener);
 }

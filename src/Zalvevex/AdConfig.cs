@@ -2,9 +2,6 @@ using UnityEngine;
 
 namespace Zalvevex
 {
-    /// <summary>
-    /// Interstitial thresholds. RemoteSettingsSystem overwrites them in memory at runtime.
-    /// </summary>
     [CreateAssetMenu(menuName = "Ads/Config")]
     public class AdConfig : ScriptableObject
     {

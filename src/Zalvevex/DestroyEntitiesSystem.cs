@@ -1,9 +1,6 @@
 using Entitas;
 
 namespace Zalvevex {
-    /// <summary>
-    /// Destroys the Core, Meta and Requests entities flagged Destroy at cleanup.
-    /// </summary>
     public class DestroyEntitiesSystem : ICleanupSystem {
         private readonly IGroup<CoreEntity> _core;
         private readonly IGroup<MetaEntity> _meta;

@@ -1,17 +1,17 @@
 using Entitas;
 using Zalvevex.Board;
+using Zalvevex.Combat;
 using Zalvevex.Common;
+using Zalvevex.Effect.ExtraLifes;
+using Zalvevex.Player;
 using Zalvevex.Quests;
 using Zalvevex.RateUs;
 using Zalvevex.RemoteSettings;
+using Zalvevex.Revive;
 using UnityEngine;
 using Zenject;
 
 namespace Zalvevex {
-    /// <summary>
-    /// Builds the game's systems, injects them, and runs them each frame. A restart initializes them again, so
-    /// saved state is read anew.
-    /// </summary>
     public class GameController : MonoBehaviour, IGameRestart {
         [Inject] private readonly Contexts _contexts;
         [Inject] private readonly DiContainer _container;
@@ -26,6 +26,14 @@ namespace Zalvevex {
             _systems.Add(new RemoteSettingsSystem(_contexts));
             _systems.Add(new RestartGameSystem(_contexts));
             _systems.Add(new InitActorAnimationSystem(_contexts));
+            _systems.Add(new NotifyPlayerTileCoordsListenersSystem(_contexts));
+            _systems.Add(new NotifyPlayerMovementDestinationListenersSystem(_contexts));
+            _systems.Add(new NotifyPlayerSpeedModifierListenersSystem(_contexts));
+            _systems.Add(new NotifyExtraLifesChangeListenersSystem(_contexts));
+            _systems.Add(new NotifyPlayerDamagedListenersSystem(_contexts));
+            _systems.Add(new NotifyPlayerKilledListenersSystem(_contexts));
+            _systems.Add(new NotifyEnemyKilledListenersSystem(_contexts));
+            _systems.Add(new NotifyRebuildBoardListenersSystem(_contexts));
             _systems.Add(new UiEventSystems(_contexts));
             _systems.Add(new DestroyEntitiesSystem(_contexts));
             _systems.Add(new SaveStorageSystem(_contexts));

@@ -10,9 +10,6 @@ using Zenject;
 
 namespace Zalvevex
 {
-    /// <summary>
-    /// Binds the contexts, the game's services, the config assets and the position indexes.
-    /// </summary>
     public class GameInstaller : MonoInstaller
     {
         public QuestsConfig questsConfig;

@@ -2,9 +2,6 @@ using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
 namespace Zalvevex {
-    /// <summary>
-    /// The current game state and the one before it.
-    /// </summary>
     [Meta]
     [Unique]
     public class GameStateComponent : IComponent {

@@ -4,10 +4,6 @@ using Zenject;
 
 namespace Zalvevex
 {
-    /// <summary>
-    /// A Feature whose added systems receive their [Inject] members when the feature itself is
-    /// injected. A nested InjectableFeature injects its own systems the same way.
-    /// </summary>
     public class InjectableFeature : Feature
     {
         private readonly List<ISystem> _systems = new List<ISystem>();

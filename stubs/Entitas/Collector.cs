@@ -1,75 +1,60 @@
-// Stand-in for Entitas' Collector: a working replacement for this project.
+// Stand-in for Entitas' collectors (GroupEvent, TriggerOnEvent, Added / Removed / AddedOrRemoved, CreateCollector, ICollector).
 using System.Collections.Generic;
 using System.Linq;
 
 namespace Entitas
 {
-    /// <summary>
-    /// Gathers the entities its groups report for the chosen events and retains them until cleared,
-    /// even when they are destroyed meanwhile. Active from construction.
-    /// </summary>
-    public class Collector<TEntity> : ICollector<TEntity> where TEntity : class, IEntity
+    public enum GroupEvent { Added, Removed, AddedOrRemoved }
+
+    public readonly record struct TriggerOnEvent<TEntity>(IMatcher<TEntity> matcher, GroupEvent groupEvent) where TEntity : class, IEntity;
+
+    public interface ICollector
     {
-        private readonly HashSet<TEntity> _collectedEntities = new HashSet<TEntity>();
-        private readonly IGroup<TEntity>[] _groups;
-        private readonly GroupEvent[] _groupEvents;
+        IEnumerable<TCast> GetCollectedEntities<TCast>() where TCast : class, IEntity;
+        void ClearCollectedEntities();
+    }
 
-        public Collector(IGroup<TEntity> group, GroupEvent groupEvent)
-            : this(new[] { group }, new[] { groupEvent })
-        {
-        }
+    public interface ICollector<TEntity> : ICollector where TEntity : class, IEntity { }
 
-        public Collector(IGroup<TEntity>[] groups, GroupEvent[] groupEvents)
+    public static class CollectorExtensions
+    {
+        public static TriggerOnEvent<TEntity> Added<TEntity>(this IMatcher<TEntity> matcher) where TEntity : class, IEntity => new(matcher, GroupEvent.Added);
+        public static TriggerOnEvent<TEntity> Removed<TEntity>(this IMatcher<TEntity> matcher) where TEntity : class, IEntity => new(matcher, GroupEvent.Removed);
+        public static TriggerOnEvent<TEntity> AddedOrRemoved<TEntity>(this IMatcher<TEntity> matcher) where TEntity : class, IEntity => new(matcher, GroupEvent.AddedOrRemoved);
+
+        // Collects entities entering the matcher's group, replaces included.
+        public static ICollector<TEntity> CreateCollector<TEntity>(this IContext<TEntity> context, IMatcher<TEntity> matcher) where TEntity : class, IEntity =>
+            context.CreateCollector(matcher.Added());
+
+        public static ICollector<TEntity> CreateCollector<TEntity>(this IContext<TEntity> context, params TriggerOnEvent<TEntity>[] triggers) where TEntity : class, IEntity
         {
-            if (groups.Length != groupEvents.Length)
+            var collector = new Collector<TEntity>();
+            foreach (var trigger in triggers)
             {
-                throw new EntitasException("Unbalanced count with groups (" + groups.Length + ") and group events (" + groupEvents.Length + ").",
-                    "Group and group events count must be equal.");
+                var group = (Group<TEntity>)context.GetGroup(trigger.matcher);
+                if (trigger.groupEvent != GroupEvent.Removed) group.OnEntityAdded += collector.Add;
+                if (trigger.groupEvent != GroupEvent.Added) group.OnEntityRemoved += collector.Add;
             }
-            _groups = groups;
-            _groupEvents = groupEvents;
-            Activate();
+            return collector;
         }
+    }
 
-        public HashSet<TEntity> collectedEntities => _collectedEntities;
-        public int count => _collectedEntities.Count;
+    // Retains what it collects until cleared, even entities destroyed meanwhile.
+    internal sealed class Collector<TEntity> : ICollector<TEntity> where TEntity : class, IEntity
+    {
+        private readonly HashSet<TEntity> _entities = new();
 
-        public void Activate()
+        internal void Add(TEntity entity)
         {
-            for (int i = 0; i < _groups.Length; i++)
-            {
-                Unsubscribe(_groups[i]);
-                if (_groupEvents[i] != GroupEvent.Removed) _groups[i].OnEntityAdded += AddEntity;
-                if (_groupEvents[i] != GroupEvent.Added) _groups[i].OnEntityRemoved += AddEntity;
-            }
+            if (_entities.Add(entity)) entity.Retain(this);
         }
 
-        public void Deactivate()
-        {
-            foreach (var group in _groups) Unsubscribe(group);
-            ClearCollectedEntities();
-        }
-
-        public IEnumerable<TCast> GetCollectedEntities<TCast>() where TCast : class, IEntity
-        {
-            return _collectedEntities.Cast<TCast>().ToList();
-        }
+        public IEnumerable<TCast> GetCollectedEntities<TCast>() where TCast : class, IEntity => _entities.Cast<TCast>().ToList();
 
         public void ClearCollectedEntities()
         {
-            foreach (var entity in _collectedEntities) entity.Release(this);
-            _collectedEntities.Clear();
-        }
-
-        private void Unsubscribe(IGroup<TEntity> group)
-        {
-            group.OnEntityAdded -= AddEntity;
-            group.OnEntityRemoved -= AddEntity;
-        }
-
-        private void AddEntity(IGroup<TEntity> group, TEntity entity, int index, IComponent component)
-        {
-            if (_collectedEntities.Add(entity)) entity.Retain(this);
+            foreach (var entity in _entities) entity.Release(this);
+            _entities.Clear();
         }
     }
 }

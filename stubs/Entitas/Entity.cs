@@ -1,136 +1,98 @@
-// Stand-in for Entitas' Entity: a working replacement for this project.
+// Stand-in for Entitas' entities (IComponent, IEntity, Entity), retain counting and EntitasException.
 using System;
-using System.Linq;
 
 namespace Entitas
 {
-    /// <summary>
-    /// Holds components by index. A context initializes it on creation; Destroy removes every
-    /// component (raising OnComponentRemoved for each), disables it and lets the context drop it.
-    /// </summary>
+    public interface IComponent { }
+
+    public interface IAERC
+    {
+        int retainCount { get; }
+        void Retain(object owner);
+        void Release(object owner);
+    }
+
+    public interface IEntity : IAERC
+    {
+        bool isEnabled { get; }
+        bool HasComponent(int index);
+    }
+
+    public sealed class UnsafeAERC : IAERC
+    {
+        public int retainCount { get; private set; }
+        public void Retain(object owner) => retainCount++;
+        public void Release(object owner) =>
+            retainCount = retainCount > 0 ? retainCount - 1 : throw new EntitasException("Cannot release " + owner + "!", "The entity is not retained.");
+    }
+
+    public class EntitasException : Exception
+    {
+        public EntitasException(string message, string hint) : base(hint != null ? message + "\n" + hint : message) { }
+    }
+
     public class Entity : IEntity
     {
-        public event EntityComponentChanged OnComponentAdded;
-        public event EntityComponentChanged OnComponentRemoved;
-        public event EntityComponentReplaced OnComponentReplaced;
-
         private IComponent[] _components = new IComponent[0];
         private IAERC _aerc = new UnsafeAERC();
-        private Action<Entity> _onDestroy;
+        private Action<Entity, int, IComponent, IComponent> _onChanged;
+        private Action<Entity> _onDestroyed;
 
-        public int totalComponents => _components.Length;
-        public int creationIndex { get; private set; }
         public bool isEnabled { get; private set; }
-        public ContextInfo contextInfo { get; private set; }
         public int retainCount => _aerc.retainCount;
+        public void Retain(object owner) => _aerc.Retain(owner);
+        public void Release(object owner) => _aerc.Release(owner);
 
-        internal void Initialize(int creationIndex, int totalComponents, ContextInfo contextInfo, IAERC aerc, Action<Entity> onDestroy)
+        internal void Initialize(int totalComponents, IAERC aerc, Action<Entity, int, IComponent, IComponent> onChanged, Action<Entity> onDestroyed)
         {
-            this.creationIndex = creationIndex;
-            this.contextInfo = contextInfo;
             _components = new IComponent[totalComponents];
-            _aerc = aerc ?? new UnsafeAERC();
-            _onDestroy = onDestroy;
-            isEnabled = true;
+            (_aerc, _onChanged, _onDestroyed, isEnabled) = (aerc, onChanged, onDestroyed, true);
         }
 
         public void AddComponent(int index, IComponent component)
         {
-            CheckEnabled("add", index);
-            if (HasComponent(index))
-            {
-                throw new EntitasException("Cannot add component '" + NameOf(index) + "' to " + this + "!",
-                    "You should check if an entity already has the component before adding it or use entity.ReplaceComponent().");
-            }
-            _components[index] = component;
-            OnComponentAdded?.Invoke(this, index, component);
+            CheckEnabled();
+            if (HasComponent(index)) throw new EntitasException("Cannot add component " + index + "!", "The entity already has it; use ReplaceComponent.");
+            Set(index, component);
         }
 
         public void RemoveComponent(int index)
         {
-            CheckEnabled("remove", index);
-            if (!HasComponent(index))
-            {
-                throw new EntitasException("Cannot remove component '" + NameOf(index) + "' from " + this + "!",
-                    "You should check if an entity has the component before removing it.");
-            }
-            var previous = _components[index];
-            _components[index] = null;
-            OnComponentRemoved?.Invoke(this, index, previous);
+            CheckEnabled();
+            if (!HasComponent(index)) throw new EntitasException("Cannot remove component " + index + "!", "The entity does not have it.");
+            Set(index, null);
         }
 
-        /// <summary>Adds when absent, swaps when present; a null component removes it.</summary>
+        // Adds when absent, swaps when present; null removes.
         public void ReplaceComponent(int index, IComponent component)
         {
-            CheckEnabled("replace", index);
-            if (!HasComponent(index))
-            {
-                if (component != null) AddComponent(index, component);
-            }
-            else if (component == null)
-            {
-                RemoveComponent(index);
-            }
-            else
-            {
-                var previous = _components[index];
-                _components[index] = component;
-                OnComponentReplaced?.Invoke(this, index, previous, component);
-            }
+            CheckEnabled();
+            if (HasComponent(index) || component != null) Set(index, component);
         }
 
-        /// <summary>Null when the entity lacks the component.</summary>
         public IComponent GetComponent(int index) => _components[index];
-
-        public IComponent[] GetComponents() => _components.Where(c => c != null).ToArray();
-
-        public int[] GetComponentIndices() => Enumerable.Range(0, _components.Length).Where(HasComponent).ToArray();
-
-        public bool HasComponent(int index) => index >= 0 && index < _components.Length && _components[index] != null;
-
-        public bool HasComponents(int[] indices) => indices.All(HasComponent);
-
-        public bool HasAnyComponent(int[] indices) => indices.Any(HasComponent);
-
+        public bool HasComponent(int index) => (uint)index < (uint)_components.Length && _components[index] != null;
         public IComponent CreateComponent(int index, Type type) => (IComponent)Activator.CreateInstance(type);
 
-        public T CreateComponent<T>(int index) where T : new() => new T();
-
-        public void Retain(object owner) => _aerc.Retain(owner);
-
-        public void Release(object owner) => _aerc.Release(owner);
-
+        // Removes every component (each raising its removal), then the context forgets the entity.
         public void Destroy()
         {
-            if (!isEnabled) throw new EntitasException("Cannot destroy " + this + "!", "The entity was already destroyed.");
-            foreach (var index in GetComponentIndices()) RemoveComponent(index);
+            CheckEnabled();
+            for (int i = 0; i < _components.Length; i++) if (_components[i] != null) RemoveComponent(i);
             isEnabled = false;
-            OnComponentAdded = null;
-            OnComponentRemoved = null;
-            OnComponentReplaced = null;
-            var onDestroy = _onDestroy;
-            _onDestroy = null;
-            onDestroy?.Invoke(this);
+            _onDestroyed(this);
         }
 
-        public override string ToString()
+        private void Set(int index, IComponent component)
         {
-            return "Entity_" + creationIndex + "(" + string.Join(", ", GetComponentIndices().Select(NameOf)) + ")";
+            var previous = _components[index];
+            _components[index] = component;
+            _onChanged(this, index, previous, component);
         }
 
-        private void CheckEnabled(string action, int index)
+        private void CheckEnabled()
         {
-            if (!isEnabled)
-            {
-                throw new EntitasException("Cannot " + action + " component '" + NameOf(index) + "' on " + this + "!",
-                    "The entity was already destroyed.");
-            }
-        }
-
-        private string NameOf(int index)
-        {
-            var names = contextInfo != null ? contextInfo.componentNames : null;
-            return names != null && index >= 0 && index < names.Length ? names[index] : index.ToString();
+            if (!isEnabled) throw new EntitasException("Cannot change the entity!", "It was destroyed.");
         }
     }
 }

@@ -1,9 +1,9 @@
-// Stand-in for Unity's Object and Resources (UnityEngine): destroyed objects equal null; Instantiate, Destroy and the Find calls.
+// Stand-in for Unity's Object and Resources: destroyed objects equal null; Instantiate, Destroy and Find.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
+using static System.Reflection.BindingFlags;
 
 namespace UnityEngine;
 
@@ -18,30 +18,23 @@ public class Object
     public override int GetHashCode() => base.GetHashCode();
     public override string ToString() => name + " (" + GetType().Name + ")";
 
-    // A GameObject (or a component's GameObject) is cloned with its whole tree; references inside the tree point at the clones.
+    // A GameObject is cloned with its tree; references inside the tree point at the clones.
     public static T Instantiate<T>(T original, Transform parent = null) where T : Object
     {
         if (!original) throw new ArgumentException("The Object you want to instantiate is null.");
         var map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
-        var source = original as GameObject ?? (original as Component)?.gameObject;
-        if (source == null)
-        {
-            var copy = (T)Activator.CreateInstance(original.GetType(), true);
-            CopyFields(original, copy, map);
-            copy.name = original.name + "(Clone)";
-            return copy;
-        }
-        GameObject clone;
+        var source = (original as Component)?.gameObject ?? (Object)original;
         PlayerLoop.hold++;
         try
         {
-            clone = CloneTree(source, map);
+            if (source is GameObject go) CloneTree(go, map);
+            else map[source] = (Object)Activator.CreateInstance(source.GetType(), true);
             foreach (var pair in map) CopyFields(pair.Key, pair.Value, map);
-            clone.name = source.name + "(Clone)";
-            if (parent != null) clone.transform.SetParent(parent, false);
+            map[source].name = source.name + "(Clone)";
+            if (parent != null && map[source] is GameObject clone) clone.transform.SetParent(parent, false);
         }
         finally { PlayerLoop.hold--; }
-        Lifecycle.Refresh(clone);
+        if (map[source] is GameObject root) root.Refresh();
         return (T)map[original];
     }
 
@@ -49,7 +42,7 @@ public class Object
     {
         var clone = new GameObject(source.name);
         if (source.transform.GetType() != typeof(Transform)) clone.AddComponent(source.transform.GetType());
-        clone.m_active = source.m_active;
+        clone.activeSelf = source.activeSelf;
         map[source] = clone;
         map[source.transform] = clone.transform;
         foreach (var c in source.components.Skip(1)) map[c] = clone.AddRaw(c.GetType());
@@ -57,12 +50,12 @@ public class Object
         return clone;
     }
 
-    // Copies what Unity serializes: public or [SerializeField] fields of serializable types (lists and arrays are copied).
+    // What Unity serializes: public or [SerializeField] fields of serializable types; lists and arrays are copied.
     static void CopyFields(Object source, Object target, Dictionary<Object, Object> map)
     {
         for (var type = source.GetType(); type != typeof(Object); type = type.BaseType)
-            foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                if (!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute)) && (f.IsPublic || f.IsDefined(typeof(SerializeField))) && IsSerializable(f.FieldType))
+            foreach (var f in type.GetFields(Instance | Public | NonPublic | DeclaredOnly))
+                if (!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && IsSerializable(f.FieldType))
                     f.SetValue(target, Remap(f.GetValue(source), map));
     }
 
@@ -73,19 +66,10 @@ public class Object
     static object Remap(object value, Dictionary<Object, Object> map)
     {
         if (value is Object o) return map.GetValueOrDefault(o, o);
-        if (value is Array array)
-        {
-            var copy = (Array)array.Clone();
-            for (int i = 0; i < copy.Length; i++) copy.SetValue(Remap(array.GetValue(i), map), i);
-            return copy;
-        }
-        if (value is IList list && value.GetType().IsGenericType)
-        {
-            var copy = (IList)Activator.CreateInstance(value.GetType());
-            foreach (var item in list) copy.Add(Remap(item, map));
-            return copy;
-        }
-        return value;
+        if (value is not IList list || !list.GetType().IsArray && !list.GetType().IsGenericType) return value;
+        var copy = list is Array array ? (IList)array.Clone() : (IList)Activator.CreateInstance(list.GetType(), list);
+        for (int i = 0; i < copy.Count; i++) copy[i] = Remap(copy[i], map);
+        return copy;
     }
 
     public static void Destroy(Object obj)

@@ -1,4 +1,4 @@
-// Stand-in for Zenject's DiContainer: a working replacement for this project.
+// Stand-in for Zenject's DiContainer, its binding syntax (To, AsSingle, NonLazy), [Inject] and ZenjectException.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,57 +7,54 @@ using UnityEngine;
 
 namespace Zenject
 {
-    /// <summary>
-    /// One binding per contract type; no implicit binding of unbound types (except the container
-    /// itself). Created objects get the public constructor with the most parameters, then Inject.
-    /// </summary>
+    public sealed class InjectAttribute : Attribute { }
+
+    public class ZenjectException(string message) : Exception(message);
+
+    public abstract class Binding
+    {
+        internal Type type;
+        internal bool single, nonLazy, hasInstance;
+        internal object instance;
+    }
+
+    public sealed class Binder<TContract> : Binding
+    {
+        public Binder<TContract> To<TConcrete>() where TConcrete : TContract { type = typeof(TConcrete); return this; }
+        public Binder<TContract> AsSingle() { single = true; return this; }
+        public Binder<TContract> NonLazy() { nonLazy = true; return this; }
+    }
+
+    // One binding per contract type; nothing is bound implicitly but the container itself.
     public class DiContainer
     {
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
-
-        private readonly Dictionary<Type, Binding> _bindings = new Dictionary<Type, Binding>();
-        private readonly List<Binding> _bindingOrder = new List<Binding>();
-        private readonly HashSet<Binding> _constructing = new HashSet<Binding>();
+        private const BindingFlags Unwrapped = BindingFlags.DoNotWrapExceptions;
+        private readonly Dictionary<Type, Binding> _bindings = new();
+        private readonly HashSet<Binding> _constructing = new();
 
         public DiContainer() => BindInstance(this);
 
         public Binder<TContract> Bind<TContract>()
         {
-            if (_bindings.ContainsKey(typeof(TContract)))
-            {
-                throw new ZenjectException("Type " + typeof(TContract) + " is already bound.");
-            }
-            var binding = new Binding { concreteType = typeof(TContract) };
-            _bindings.Add(typeof(TContract), binding);
-            _bindingOrder.Add(binding);
-            return new Binder<TContract>(binding);
+            var binder = new Binder<TContract> { type = typeof(TContract) };
+            if (!_bindings.TryAdd(typeof(TContract), binder)) throw new ZenjectException("Type " + typeof(TContract) + " is already bound.");
+            return binder;
         }
 
-        /// <summary>Binds the instance under T.</summary>
-        public Binder<T> BindInstance<T>(T instance) => Bind<T>().FromInstance(instance);
+        public Binder<T> BindInstance<T>(T instance)
+        {
+            var binder = Bind<T>();
+            (binder.instance, binder.hasInstance) = (instance, true);
+            return binder;
+        }
 
         public T Resolve<T>() => (T)Resolve(typeof(T));
 
-        public object Resolve(Type type)
-        {
-            Binding binding;
-            if (!_bindings.TryGetValue(type, out binding))
-            {
-                throw new ZenjectException("Unable to resolve '" + type + "': it is not bound.");
-            }
-            return GetInstance(binding);
-        }
-
-        /// <summary>Default when T is not bound.</summary>
-        public T TryResolve<T>() => _bindings.ContainsKey(typeof(T)) ? Resolve<T>() : default(T);
-
-        /// <summary>Creates every NonLazy binding's instance, in binding order.</summary>
+        // Creates the NonLazy bindings' instances, in binding order.
         public void ResolveRoots()
         {
-            foreach (var binding in _bindingOrder.ToArray())
-            {
-                if (binding.nonLazy) GetInstance(binding);
-            }
+            foreach (var binding in _bindings.Values.Where(b => b.nonLazy).ToList()) GetInstance(binding);
         }
 
         public T Instantiate<T>()
@@ -67,115 +64,61 @@ namespace Zenject
             return (T)instance;
         }
 
-        public GameObject InstantiatePrefab(GameObject prefab) => InstantiatePrefab(prefab, null);
-
-        /// <summary>
-        /// Clones the prefab while it is inactive, injects every MonoBehaviour of the clone, then
-        /// activates the clone, so [Inject] members are set before Awake.
-        /// </summary>
-        public GameObject InstantiatePrefab(GameObject prefab, Transform parent)
+        // The clone is injected while inactive, so [Inject] members are set before its Awake.
+        public GameObject InstantiatePrefab(GameObject prefab)
         {
             var wasActive = prefab.activeSelf;
-            if (wasActive) prefab.SetActive(false);
-            GameObject clone;
-            try
-            {
-                clone = parent == null ? UnityEngine.Object.Instantiate(prefab) : UnityEngine.Object.Instantiate(prefab, parent);
-            }
-            finally
-            {
-                if (wasActive) prefab.SetActive(true);
-            }
-            foreach (var behaviour in clone.GetComponentsInChildren<MonoBehaviour>(true))
-            {
-                Inject(behaviour);
-            }
+            prefab.SetActive(false);
+            var clone = UnityEngine.Object.Instantiate(prefab);
+            prefab.SetActive(wasActive);
+            foreach (var behaviour in clone.GetComponentsInChildren<MonoBehaviour>(true)) Inject(behaviour);
             clone.SetActive(true);
             return clone;
         }
 
-        /// <summary>
-        /// Sets the [Inject] fields and properties of the whole class hierarchy (base class first,
-        /// private and readonly ones included), then calls the [Inject] methods, base class first.
-        /// </summary>
+        // Fields and properties of the whole hierarchy, base class first, then its methods likewise.
         public void Inject(object injectable)
         {
-            if (injectable == null) throw new ArgumentNullException("injectable");
-            var hierarchy = new List<Type>();
-            for (var type = injectable.GetType(); type != null && type != typeof(object); type = type.BaseType)
+            var types = new List<Type>();
+            for (var type = injectable.GetType(); type != null && type != typeof(object); type = type.BaseType) types.Insert(0, type);
+            var members = types.SelectMany(t => t.GetFields(Members).Concat<MemberInfo>(t.GetProperties(Members)).Concat(t.GetMethods(Members)))
+                .Where(m => m.IsDefined(typeof(InjectAttribute), false)).ToList();
+            foreach (var member in members)
             {
-                hierarchy.Insert(0, type);
-            }
-            foreach (var type in hierarchy)
-            {
-                foreach (var field in type.GetFields(Members))
-                {
-                    if (field.IsDefined(typeof(InjectAttribute), false)) field.SetValue(injectable, Resolve(field.FieldType));
-                }
-                foreach (var property in type.GetProperties(Members))
-                {
-                    if (!property.IsDefined(typeof(InjectAttribute), false)) continue;
-                    var setter = property.GetSetMethod(true);
-                    if (setter == null)
-                    {
-                        throw new ZenjectException("Cannot inject " + type + "." + property.Name + ": it has no setter.");
-                    }
-                    setter.Invoke(injectable, BindingFlags.DoNotWrapExceptions, null, new[] { Resolve(property.PropertyType) }, null);
-                }
+                if (member is FieldInfo field) field.SetValue(injectable, Resolve(field.FieldType));
+                else if (member is PropertyInfo property) property.SetValue(injectable, Resolve(property.PropertyType), Unwrapped, null, null, null);
             }
             var called = new HashSet<MethodInfo>();
-            foreach (var type in hierarchy)
+            foreach (var method in members.OfType<MethodInfo>())
             {
-                foreach (var method in type.GetMethods(Members))
-                {
-                    if (!method.IsDefined(typeof(InjectAttribute), false)) continue;
-                    // An overridden [Inject] method runs once, whichever level marks it.
-                    if (!called.Add(method.GetBaseDefinition())) continue;
-                    method.Invoke(injectable, BindingFlags.DoNotWrapExceptions, null, ResolveParameters(method), null);
-                }
+                // An overridden [Inject] method runs once.
+                if (called.Add(method.GetBaseDefinition())) method.Invoke(injectable, Unwrapped, null, Arguments(method), null);
             }
         }
+
+        private object Resolve(Type type) =>
+            _bindings.TryGetValue(type, out var binding) ? GetInstance(binding) : throw new ZenjectException("Unable to resolve '" + type + "': it is not bound.");
 
         private object GetInstance(Binding binding)
         {
             if (binding.hasInstance) return binding.instance;
-            if (!_constructing.Add(binding))
-            {
-                throw new ZenjectException("Circular dependency while constructing " + binding.concreteType + ".");
-            }
+            if (!_constructing.Add(binding)) throw new ZenjectException("Circular dependency while constructing " + binding.type + ".");
             object instance;
-            try
-            {
-                instance = Construct(binding.concreteType);
-            }
-            finally
-            {
-                _constructing.Remove(binding);
-            }
-            if (binding.single)
-            {
-                binding.instance = instance;
-                binding.hasInstance = true;
-            }
+            try { instance = Construct(binding.type); }
+            finally { _constructing.Remove(binding); }
+            if (binding.single) (binding.instance, binding.hasInstance) = (instance, true);
             Inject(instance);
             return instance;
         }
 
+        // Uses the public constructor with the most parameters.
         private object Construct(Type type)
         {
-            if (type.IsAbstract || type.IsInterface)
-            {
-                throw new ZenjectException("Cannot instantiate " + type + ": it is abstract. Bind it To<> a concrete type.");
-            }
-            var constructor = type.GetConstructors().OrderByDescending(c => c.GetParameters().Length).FirstOrDefault();
-            if (constructor == null)
-            {
-                if (type.IsValueType) return Activator.CreateInstance(type);
-                throw new ZenjectException("Cannot instantiate " + type + ": it has no public constructor.");
-            }
-            return constructor.Invoke(BindingFlags.DoNotWrapExceptions, null, ResolveParameters(constructor), null);
+            var constructor = type.IsAbstract ? null : type.GetConstructors().OrderByDescending(c => c.GetParameters().Length).FirstOrDefault();
+            if (constructor == null) throw new ZenjectException("Cannot instantiate " + type + ": it is abstract or has no public constructor.");
+            return constructor.Invoke(Unwrapped, null, Arguments(constructor), null);
         }
 
-        private object[] ResolveParameters(MethodBase method) => method.GetParameters().Select(p => Resolve(p.ParameterType)).ToArray();
+        private object[] Arguments(MethodBase method) => method.GetParameters().Select(p => Resolve(p.ParameterType)).ToArray();
     }
 }

@@ -1,9 +1,6 @@
 using UnityEngine;
 
 namespace Zalvevex.Animations {
-    /// <summary>
-    /// Animator parameter hashes, computed once.
-    /// </summary>
     public static class AnimationKey {
         public static readonly int SpeedMultiplier = Animator.StringToHash("SpeedMultiplier");
         public static readonly int Ready = Animator.StringToHash("Ready");

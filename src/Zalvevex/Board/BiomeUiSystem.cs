@@ -3,9 +3,6 @@ using Entitas;
 using Zenject;
 
 namespace Zalvevex.Board {
-    /// <summary>
-    /// In the main menu the biome shown follows the starting biome as it changes.
-    /// </summary>
     public class BiomeUiSystem : ReactiveSystem<MetaEntity> {
         [Inject]
         private readonly BiomeService _biomeService;

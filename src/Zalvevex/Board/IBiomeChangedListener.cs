@@ -1,7 +1,4 @@
 namespace Zalvevex.Board {
-    /// <summary>
-    /// Told when the current biome changes.
-    /// </summary>
     public interface IBiomeChangedListener {
         void OnBiomeChanged(Biome biome);
     }

@@ -1,7 +1,4 @@
 namespace Zalvevex.Board {
-    /// <summary>
-    /// Told when a bonfire unlocks a new biome.
-    /// </summary>
     public interface INewUnlockedBiomeListener {
         void OnNewBiomeUnlocked(Biome biome);
     }

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using Entitas;
 
 namespace Zalvevex.Board {
-    /// <summary>
-    /// Tells the listeners about every unlocked biome entity added, loaded ones included.
-    /// </summary>
     public class NotifyBiomeUnlockedListenersSystem : ReactiveSystem<MetaEntity> {
         private readonly IGroup<MetaEntity> _listeners;
 

@@ -3,9 +3,6 @@ using Entitas;
 using Zenject;
 
 namespace Zalvevex.Board {
-    /// <summary>
-    /// A new board starts again in the starting biome.
-    /// </summary>
     public class ResetBiomeSystem : ReactiveSystem<RequestsEntity> {
         [Inject]
         private readonly BiomeService _biomeService;

@@ -21,9 +21,6 @@ namespace Zalvevex.Board {
             return entity.hasStartingBiome;
         }
 
-        /// <summary>
-        /// Stores the asset name, the name InitStartingBiomeSystem looks up.
-        /// </summary>
         protected override void Execute(List<MetaEntity> entities) {
             _storageService.SetString("tbs.meta.startingBiome", entities[0].startingBiome.value.name);
             _contexts.meta.flagSaveRequest = true;

@@ -23,10 +23,6 @@ namespace Zalvevex.Board {
             return entity.hasUnlockedBiome;
         }
 
-        /// <summary>
-        /// Writes the asset names of all unlocked biomes, each once, as LoadUnlockedBiomesSystem
-        /// reads them.
-        /// </summary>
         protected override void Execute(List<MetaEntity> entities) {
             var names = new List<string>();
             foreach (var entity in _unlockedBiomes) {

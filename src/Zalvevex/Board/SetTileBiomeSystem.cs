@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using Entitas;
 
 namespace Zalvevex.Board {
-    /// <summary>
-    /// Each new tile belongs to the biome current when it is placed.
-    /// </summary>
     public class SetTileBiomeSystem : ReactiveSystem<TilesEntity> {
         private readonly Contexts _contexts;
 

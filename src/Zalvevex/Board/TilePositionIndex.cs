@@ -3,9 +3,6 @@ using Entitas;
 using UnityEngine;
 
 namespace Zalvevex.Board {
-    /// <summary>
-    /// Finds the tile at a board position. Positions are compared on rounded x and z.
-    /// </summary>
     public class TilePositionIndex {
         private readonly IGroup<TilesEntity> _tiles;
 
@@ -13,9 +10,6 @@ namespace Zalvevex.Board {
             _tiles = contexts.tiles.GetGroup(TilesMatcher.TileType);
         }
 
-        /// <summary>
-        /// Null when no tile is there.
-        /// </summary>
         public TilesEntity Get(Vector3 position) {
             foreach (var tile in _tiles) {
                 if (tile.hasPosition && Math.Round(tile.position.value.x) == Math.Round(position.x)

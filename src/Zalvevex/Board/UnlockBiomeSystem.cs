@@ -3,9 +3,6 @@ using Entitas;
 using Zenject;
 
 namespace Zalvevex.Board {
-    /// <summary>
-    /// Visiting a bonfire unlocks the current biome when the meta level allows it.
-    /// </summary>
     public class UnlockBiomeSystem : ReactiveSystem<MetaEntity> {
         [Inject]
         private readonly BiomeService _biomeService;

@@ -3,10 +3,6 @@ using Entitas;
 using Zenject;
 
 namespace Zalvevex.Board {
-    /// <summary>
-    /// During play, the next biome in the list takes over from the player's row once the current
-    /// one has lasted minDistanceInBiome rows. The last biome lasts for good.
-    /// </summary>
     public class UpdateBiomeSystem : ReactiveSystem<CoreEntity> {
         [Inject]
         private readonly BiomeService _biomeService;

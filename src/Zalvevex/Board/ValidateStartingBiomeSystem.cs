@@ -3,10 +3,6 @@ using Zalvevex.Common;
 using Zenject;
 
 namespace Zalvevex.Board {
-    /// <summary>
-    /// Runs after the unlocked biomes and the starting biome are loaded. A first run keeps the
-    /// tutorial biome untouched.
-    /// </summary>
     public class ValidateStartingBiomeSystem : IInitializeSystem {
         [Inject]
         private readonly BiomeService _biomeService;

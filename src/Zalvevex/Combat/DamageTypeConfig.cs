@@ -2,10 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 
 namespace Zalvevex.Combat {
-    /// <summary>
-    /// Sorts damage types into the kinds the player's death animation tells apart. A type may be
-    /// in none of the lists.
-    /// </summary>
     [CreateAssetMenu(menuName = "Combat/Damage Type Config")]
     public class DamageTypeConfig : ScriptableObject {
         public List<DamageType> drownDamageTypes = new List<DamageType>();

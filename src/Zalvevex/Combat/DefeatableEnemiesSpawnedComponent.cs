@@ -2,9 +2,6 @@ using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
 namespace Zalvevex.Combat {
-    /// <summary>
-    /// How many defeatable enemies were spawned.
-    /// </summary>
     [Core]
     [Unique]
     public class DefeatableEnemiesSpawnedComponent : IComponent {

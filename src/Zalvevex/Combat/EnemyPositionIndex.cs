@@ -3,9 +3,6 @@ using Entitas;
 using UnityEngine;
 
 namespace Zalvevex.Combat {
-    /// <summary>
-    /// Finds the enemy at a board position. Positions are compared on rounded x and z.
-    /// </summary>
     public class EnemyPositionIndex {
         private readonly IGroup<CoreEntity> _enemies;
 
@@ -13,9 +10,6 @@ namespace Zalvevex.Combat {
             _enemies = contexts.core.GetGroup(CoreMatcher.Enemy);
         }
 
-        /// <summary>
-        /// Null when no enemy is there.
-        /// </summary>
         public CoreEntity Get(Vector3 position) {
             foreach (var enemy in _enemies) {
                 if (enemy.hasPosition && Math.Round(enemy.position.value.x) == Math.Round(position.x)

@@ -3,10 +3,6 @@ using UnityEngine.Advertisements;
 
 namespace Zalvevex.Common
 {
-    /// <summary>
-    /// Rewarded and interstitial ads through Unity Ads. Meta RewardedAdReady follows the rewarded
-    /// placement's readiness, replaced only when it changes.
-    /// </summary>
     public class AdService : IAdService, IUnityAdsListener
     {
         private const string GameId = "3456789";
@@ -32,10 +28,6 @@ namespace Zalvevex.Common
             return Advertisement.IsReady(adType == AdProvider.AdType.Rewarded ? RewardedPlacement : InterstitialPlacement);
         }
 
-        /// <summary>
-        /// The placement names where in the game the ad was asked for; every rewarded ad plays the
-        /// same Unity Ads placement. Without a ready ad the callback gets false at once.
-        /// </summary>
         public void ShowRewardedAd(string placement, Action<bool> callback)
         {
             if (!IsAdReady(AdProvider.AdType.Rewarded))

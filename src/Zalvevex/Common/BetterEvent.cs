@@ -3,9 +3,6 @@ using System.Collections.Generic;
 
 namespace Zalvevex.Common
 {
-    /// <summary>
-    /// A list of handlers with a preset capacity, invoked in the order they were added.
-    /// </summary>
     public class BetterEvent
     {
         private readonly List<Action> _handlers;

@@ -4,10 +4,6 @@ using UnityEngine;
 
 namespace Zalvevex.Common
 {
-    /// <summary>
-    /// Remembers found components per game object and type, so repeated lookups skip
-    /// GetComponent. Misses are not cached, so a component added later is still found.
-    /// </summary>
     public class ComponentCache
     {
         private readonly Dictionary<(GameObject, Type), object> _cache = new Dictionary<(GameObject, Type), object>();

@@ -2,10 +2,6 @@ using Zenject;
 
 namespace Zalvevex.Common
 {
-    /// <summary>
-    /// IsFirstRun is decided on its first read and then stays the same for this instance, so every
-    /// reader during the first session sees true.
-    /// </summary>
     public class FirstRunService
     {
         private const string Key = "tbs.meta.hasRunBefore";

@@ -1,7 +1,4 @@
 namespace Zalvevex.Common {
-    /// <summary>
-    /// Told when rewarded ad readiness changes.
-    /// </summary>
     public interface IRewardedAdReadyListener {
         void OnRewardedAdReady(bool isReady);
     }

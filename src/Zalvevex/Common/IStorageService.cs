@@ -3,9 +3,6 @@ using System.Collections.Generic;
 
 namespace Zalvevex.Common
 {
-    /// <summary>
-    /// Key/value storage of the player's saved state. Save writes pending changes to disk.
-    /// </summary>
     public interface IStorageService
     {
         bool HasKey(string key);
@@ -17,9 +14,6 @@ namespace Zalvevex.Common
         void SetBool(string key, bool value);
         int GetInt(string key, int defaultValue = 0);
         void SetInt(string key, int value);
-        /// <summary>
-        /// DateTime.MinValue when nothing is stored.
-        /// </summary>
         DateTime GetDate(string key);
         void SetDate(string key, DateTime value);
         void Save();

@@ -4,10 +4,6 @@ using System.IO;
 
 namespace Zalvevex.Common
 {
-    /// <summary>
-    /// Texts come from src/Resources/Localization/&lt;language&gt;.txt, embedded in the assembly,
-    /// one key=value per line. A missing key returns the key itself.
-    /// </summary>
     public class LocalizationService
     {
         public event Action OnLanguageChange;

@@ -4,9 +4,6 @@ using Zenject;
 
 namespace Zalvevex.Common
 {
-    /// <summary>
-    /// Keeps destroyed instances inactive, one pool per prefab, and hands them out again.
-    /// </summary>
     public class ObjectPoolService
     {
         [Inject] private readonly DiContainer _container;
@@ -35,9 +32,6 @@ namespace Zalvevex.Common
             return instance;
         }
 
-        /// <summary>
-        /// An object this service did not create is destroyed for real.
-        /// </summary>
         public void Destroy(GameObject go)
         {
             GameObject prefab;

@@ -2,9 +2,6 @@ using Entitas;
 using Zenject;
 
 namespace Zalvevex.Common {
-    /// <summary>
-    /// Saves the storage once a system flagged SaveRequest, then clears the flag.
-    /// </summary>
     public class SaveStorageSystem : ICleanupSystem {
         [Inject] private readonly IStorageService _storageService;
         private readonly Contexts _contexts;

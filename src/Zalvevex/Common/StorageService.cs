@@ -4,10 +4,6 @@ using UnityEngine;
 
 namespace Zalvevex.Common
 {
-    /// <summary>
-    /// IStorageService over PlayerPrefs. Bools are stored as 1 or 0, lists as one string joined by
-    /// a newline, dates as the string of DateTime.ToBinary.
-    /// </summary>
     public class StorageService : IStorageService
     {
         private const char ListSeparator = '\n';
@@ -27,9 +23,6 @@ namespace Zalvevex.Common
             PlayerPrefs.SetString(key, value);
         }
 
-        /// <summary>
-        /// An empty or missing value gives an empty list.
-        /// </summary>
         public List<string> GetStringList(string key)
         {
             var value = PlayerPrefs.GetString(key, "");

@@ -4,9 +4,6 @@ using Entitas.CodeGeneration.Attributes;
 using UnityEngine;
 
 namespace Zalvevex.GameInput {
-    /// <summary>
-    /// Direction changes waiting to be applied, oldest first.
-    /// </summary>
     [Requests]
     [Unique]
     public class DirectionChangeQueueComponent : IComponent {

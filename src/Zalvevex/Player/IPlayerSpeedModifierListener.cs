@@ -1,7 +1,4 @@
 namespace Zalvevex.Player {
-    /// <summary>
-    /// Told when the player's speed modifier changes.
-    /// </summary>
     public interface IPlayerSpeedModifierListener {
         void OnPlayerSpeedModifierChanged(float val);
     }

@@ -3,9 +3,6 @@ using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
 namespace Zalvevex.Quests {
-    /// <summary>
-    /// When the quest list was last seen.
-    /// </summary>
     [Meta]
     [Unique]
     public class LastTimeQuestsVisibleDateComponent : IComponent {

@@ -1,10 +1,6 @@
 using Entitas;
-using Entitas.CodeGeneration.Attributes;
 
 namespace Zalvevex.Quests {
-    /// <summary>
-    /// One meta entity per listener.
-    /// </summary>
     [Meta]
     public class QuestListenerComponent : IComponent {
         public IQuestListener listener;

@@ -1,7 +1,4 @@
 namespace Zalvevex.Revive {
-    /// <summary>
-    /// Told when the board is rebuilt.
-    /// </summary>
     public interface IRebuildBoardListener {
         void OnRebuildBoard();
     }

@@ -2,10 +2,6 @@ using UnityEngine;
 
 namespace Zalvevex.Sound
 {
-    /// <summary>
-    /// Plays one-shot sound effects on an AudioSource of its own, created on first use and again
-    /// if it was destroyed (for example by a scene load).
-    /// </summary>
     public class SfxService
     {
         private AudioSource _audioSource;

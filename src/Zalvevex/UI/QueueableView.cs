@@ -3,10 +3,6 @@ using Zenject;
 
 namespace Zalvevex.UI
 {
-    /// <summary>
-    /// A view shown only when QueueableViewsController gives it its turn. It must call
-    /// DeactivateView when done so the next queued view can show.
-    /// </summary>
     public abstract class QueueableView : MonoBehaviour
     {
         [Inject] protected QueueableViewsController queueableViewsController;

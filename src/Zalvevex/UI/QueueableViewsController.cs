@@ -2,17 +2,11 @@ using System.Collections.Generic;
 
 namespace Zalvevex.UI
 {
-    /// <summary>
-    /// Shows queued views one at a time, in the order they were added.
-    /// </summary>
     public class QueueableViewsController
     {
         private readonly Queue<QueueableView> _queue = new Queue<QueueableView>();
         private QueueableView _activeView;
 
-        /// <summary>
-        /// A view already shown or waiting is not queued twice.
-        /// </summary>
         public void AddToQueue(QueueableView view)
         {
             if (view == _activeView || _queue.Contains(view))

@@ -3,9 +3,6 @@ using UnityEngine;
 
 namespace Zalvevex.Common.GUI
 {
-    /// <summary>
-    /// One button of a modal: its label, action and looks.
-    /// </summary>
     public class ButtonSetUp
     {
         public readonly string text;

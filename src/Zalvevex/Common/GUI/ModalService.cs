@@ -4,10 +4,6 @@ using UnityEngine.UI;
 
 namespace Zalvevex.Common.GUI
 {
-    /// <summary>
-    /// Builds each modal as a new game object tree: header and content texts, an icon, one Button
-    /// per ButtonSetUp and a close button when enabled. Closing destroys the tree.
-    /// </summary>
     public class ModalService
     {
         public void ShowModal(ModalWindowParams modalParams)

@@ -3,9 +3,6 @@ using UnityEngine;
 
 namespace Zalvevex.Common.GUI
 {
-    /// <summary>
-    /// What ModalService shows, set with chained calls.
-    /// </summary>
     public class ModalWindowParams
     {
         public string header;
@@ -45,9 +42,6 @@ namespace Zalvevex.Common.GUI
             return this;
         }
 
-        /// <summary>
-        /// Runs when the modal is dismissed with its close button, not after a button's own action.
-        /// </summary>
         public ModalWindowParams SetOnClose(Action value)
         {
             onClose = value;

@@ -3,9 +3,6 @@ using UnityEngine;
 
 namespace Zalvevex.Common.GUI
 {
-    /// <summary>
-    /// Sprites looked up by their asset name.
-    /// </summary>
     [CreateAssetMenu(menuName = "GUI/Sprite Dictionary")]
     public class SpriteDictionary : ScriptableObject
     {

@@ -2,9 +2,6 @@ using UnityEngine;
 
 namespace Zalvevex.Common.GUI
 {
-    /// <summary>
-    /// A screen shown and hidden as a whole. Children subscribe to Opened and Closed.
-    /// </summary>
     public class Window : MonoBehaviour
     {
         public BetterEvent Opened = new BetterEvent(10);

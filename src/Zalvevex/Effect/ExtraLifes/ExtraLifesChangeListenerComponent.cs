@@ -1,10 +1,6 @@
 using Entitas;
-using Entitas.CodeGeneration.Attributes;
 
 namespace Zalvevex.Effect.ExtraLifes {
-    /// <summary>
-    /// One core entity per listener.
-    /// </summary>
     [Core]
     public class ExtraLifesChangeListenerComponent : IComponent {
         public IExtraLifesChangeListener listener;

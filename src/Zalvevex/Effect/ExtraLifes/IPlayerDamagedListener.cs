@@ -1,7 +1,4 @@
 namespace Zalvevex.Effect.ExtraLifes {
-    /// <summary>
-    /// Told when the player takes damage.
-    /// </summary>
     public interface IPlayerDamagedListener {
         void OnPlayerDamaged();
     }

@@ -2,9 +2,6 @@ using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
 namespace Zalvevex.Effect.Immortality {
-    /// <summary>
-    /// Flag: the player is immortal.
-    /// </summary>
     [Core]
     [Unique]
     public class ImmortalityActiveComponent : IComponent {

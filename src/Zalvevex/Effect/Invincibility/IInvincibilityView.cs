@@ -1,7 +1,4 @@
 namespace Zalvevex.Effect.Invincibility {
-    /// <summary>
-    /// The view showing invincibility.
-    /// </summary>
     public interface IInvincibilityView {
     }
 }

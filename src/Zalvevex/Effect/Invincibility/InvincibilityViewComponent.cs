@@ -2,9 +2,6 @@ using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
 namespace Zalvevex.Effect.Invincibility {
-    /// <summary>
-    /// The view showing invincibility.
-    /// </summary>
     [Core]
     [Unique]
     public class InvincibilityViewComponent : IComponent {

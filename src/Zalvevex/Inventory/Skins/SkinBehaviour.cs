@@ -2,10 +2,6 @@ using System;
 using UnityEngine;
 
 namespace Zalvevex.Inventory.Skins {
-    /// <summary>
-    /// Sits on the player. Setting a skin replaces the skin object under the player with a new
-    /// instance of the skin's prefab.
-    /// </summary>
     public class SkinBehaviour : MonoBehaviour {
         public event Action<PlayerSkin, GameObject> SkinChanged;
 
@@ -16,6 +12,7 @@ namespace Zalvevex.Inventory.Skins {
                 Destroy(_skinObject);
             }
             _skinObject = Instantiate(skin.prefab, transform);
+            _skinObject.SetActive(true);
             if (SkinChanged != null) {
                 SkinChanged(skin, _skinObject);
             }
