@@ -16,15 +16,15 @@ using Zalvevex.Round;
 
 public sealed partial class CoreEntity : Entitas.Entity {
 
-    public ActorComponent actor { get { return (ActorComponent)GetComponent(CoreComponentsLookup.Actor); } }
-    public bool hasActor { get { return HasComponent(CoreComponentsLookup.Actor); } }
+    public ActorComponent actor => (ActorComponent)GetComponent(CoreComponentsLookup.Actor);
+    public bool hasActor => HasComponent(CoreComponentsLookup.Actor);
 
     public void AddActor(IActor newInstance) {
         AddComponent(CoreComponentsLookup.Actor, new ActorComponent { instance = newInstance });
     }
 
-    public TileCoordsComponent tileCoords { get { return (TileCoordsComponent)GetComponent(CoreComponentsLookup.TileCoords); } }
-    public bool hasTileCoords { get { return HasComponent(CoreComponentsLookup.TileCoords); } }
+    public TileCoordsComponent tileCoords => (TileCoordsComponent)GetComponent(CoreComponentsLookup.TileCoords);
+    public bool hasTileCoords => HasComponent(CoreComponentsLookup.TileCoords);
 
     public void ReplaceTileCoords(int newX, int newY) {
         ReplaceComponent(CoreComponentsLookup.TileCoords, new TileCoordsComponent { x = newX, y = newY });
@@ -37,8 +37,8 @@ public sealed partial class CoreEntity : Entitas.Entity {
         set { if (value != isDamage) { if (value) AddComponent(CoreComponentsLookup.Damage, damageComponent); else RemoveComponent(CoreComponentsLookup.Damage); } }
     }
 
-    public DefeatableEnemiesSpawnedComponent defeatableEnemiesSpawned { get { return (DefeatableEnemiesSpawnedComponent)GetComponent(CoreComponentsLookup.DefeatableEnemiesSpawned); } }
-    public bool hasDefeatableEnemiesSpawned { get { return HasComponent(CoreComponentsLookup.DefeatableEnemiesSpawned); } }
+    public DefeatableEnemiesSpawnedComponent defeatableEnemiesSpawned => (DefeatableEnemiesSpawnedComponent)GetComponent(CoreComponentsLookup.DefeatableEnemiesSpawned);
+    public bool hasDefeatableEnemiesSpawned => HasComponent(CoreComponentsLookup.DefeatableEnemiesSpawned);
 
     public void AddDefeatableEnemiesSpawned(int newNumber) {
         AddComponent(CoreComponentsLookup.DefeatableEnemiesSpawned, new DefeatableEnemiesSpawnedComponent { number = newNumber });
@@ -52,26 +52,26 @@ public sealed partial class CoreEntity : Entitas.Entity {
         RemoveComponent(CoreComponentsLookup.DefeatableEnemiesSpawned);
     }
 
-    public bool hasEnemy { get { return HasComponent(CoreComponentsLookup.Enemy); } }
+    public bool hasEnemy => HasComponent(CoreComponentsLookup.Enemy);
 
     public void AddEnemy(Enemy newValue) {
         AddComponent(CoreComponentsLookup.Enemy, new EnemyComponent { value = newValue });
     }
 
-    public EnemyFocusedListenerComponent enemyFocusedListener { get { return (EnemyFocusedListenerComponent)GetComponent(CoreComponentsLookup.EnemyFocusedListener); } }
+    public EnemyFocusedListenerComponent enemyFocusedListener => (EnemyFocusedListenerComponent)GetComponent(CoreComponentsLookup.EnemyFocusedListener);
 
     public void AddEnemyFocusedListener(IEnemyFocusedListener newInstance) {
         AddComponent(CoreComponentsLookup.EnemyFocusedListener, new EnemyFocusedListenerComponent { instance = newInstance });
     }
 
-    public EnemyKilledListenerComponent enemyKilledListener { get { return (EnemyKilledListenerComponent)GetComponent(CoreComponentsLookup.EnemyKilledListener); } }
+    public EnemyKilledListenerComponent enemyKilledListener => (EnemyKilledListenerComponent)GetComponent(CoreComponentsLookup.EnemyKilledListener);
 
     public void AddEnemyKilledListener(IEnemyKilledListener newListener) {
         AddComponent(CoreComponentsLookup.EnemyKilledListener, new EnemyKilledListenerComponent { listener = newListener });
     }
 
-    public KilledComponent killed { get { return (KilledComponent)GetComponent(CoreComponentsLookup.Killed); } }
-    public bool hasKilled { get { return HasComponent(CoreComponentsLookup.Killed); } }
+    public KilledComponent killed => (KilledComponent)GetComponent(CoreComponentsLookup.Killed);
+    public bool hasKilled => HasComponent(CoreComponentsLookup.Killed);
 
     public void AddKilled(DamageType newDamageType) {
         AddComponent(CoreComponentsLookup.Killed, new KilledComponent { damageType = newDamageType });
@@ -91,8 +91,8 @@ public sealed partial class CoreEntity : Entitas.Entity {
         set { if (value != flagDestroy) { if (value) AddComponent(CoreComponentsLookup.Destroy, destroyComponent); else RemoveComponent(CoreComponentsLookup.Destroy); } }
     }
 
-    public ExpBonusComponent expBonus { get { return (ExpBonusComponent)GetComponent(CoreComponentsLookup.ExpBonus); } }
-    public bool hasExpBonus { get { return HasComponent(CoreComponentsLookup.ExpBonus); } }
+    public ExpBonusComponent expBonus => (ExpBonusComponent)GetComponent(CoreComponentsLookup.ExpBonus);
+    public bool hasExpBonus => HasComponent(CoreComponentsLookup.ExpBonus);
 
     public void AddExpBonus(float newValue) {
         AddComponent(CoreComponentsLookup.ExpBonus, new ExpBonusComponent { value = newValue });
@@ -106,14 +106,14 @@ public sealed partial class CoreEntity : Entitas.Entity {
         RemoveComponent(CoreComponentsLookup.ExpBonus);
     }
 
-    public ExtraLifesChangeListenerComponent extraLifesChangeListener { get { return (ExtraLifesChangeListenerComponent)GetComponent(CoreComponentsLookup.ExtraLifesChangeListener); } }
+    public ExtraLifesChangeListenerComponent extraLifesChangeListener => (ExtraLifesChangeListenerComponent)GetComponent(CoreComponentsLookup.ExtraLifesChangeListener);
 
     public void AddExtraLifesChangeListener(IExtraLifesChangeListener newListener) {
         AddComponent(CoreComponentsLookup.ExtraLifesChangeListener, new ExtraLifesChangeListenerComponent { listener = newListener });
     }
 
-    public ExtraLifesComponent extraLifes { get { return (ExtraLifesComponent)GetComponent(CoreComponentsLookup.ExtraLifes); } }
-    public bool hasExtraLifes { get { return HasComponent(CoreComponentsLookup.ExtraLifes); } }
+    public ExtraLifesComponent extraLifes => (ExtraLifesComponent)GetComponent(CoreComponentsLookup.ExtraLifes);
+    public bool hasExtraLifes => HasComponent(CoreComponentsLookup.ExtraLifes);
 
     public void AddExtraLifes(int newValue) {
         AddComponent(CoreComponentsLookup.ExtraLifes, new ExtraLifesComponent { value = newValue });
@@ -123,7 +123,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
         ReplaceComponent(CoreComponentsLookup.ExtraLifes, new ExtraLifesComponent { value = newValue });
     }
 
-    public PlayerDamagedListenerComponent playerDamagedListener { get { return (PlayerDamagedListenerComponent)GetComponent(CoreComponentsLookup.PlayerDamagedListener); } }
+    public PlayerDamagedListenerComponent playerDamagedListener => (PlayerDamagedListenerComponent)GetComponent(CoreComponentsLookup.PlayerDamagedListener);
 
     public void AddPlayerDamagedListener(IPlayerDamagedListener newListener) {
         AddComponent(CoreComponentsLookup.PlayerDamagedListener, new PlayerDamagedListenerComponent { listener = newListener });
@@ -143,8 +143,8 @@ public sealed partial class CoreEntity : Entitas.Entity {
         set { if (value != isInvincibilityActive) { if (value) AddComponent(CoreComponentsLookup.InvincibilityActive, invincibilityActiveComponent); else RemoveComponent(CoreComponentsLookup.InvincibilityActive); } }
     }
 
-    public InvincibilityViewComponent invincibilityView { get { return (InvincibilityViewComponent)GetComponent(CoreComponentsLookup.InvincibilityView); } }
-    public bool hasInvincibilityView { get { return HasComponent(CoreComponentsLookup.InvincibilityView); } }
+    public InvincibilityViewComponent invincibilityView => (InvincibilityViewComponent)GetComponent(CoreComponentsLookup.InvincibilityView);
+    public bool hasInvincibilityView => HasComponent(CoreComponentsLookup.InvincibilityView);
 
     public void AddInvincibilityView(IInvincibilityView newInstance) {
         AddComponent(CoreComponentsLookup.InvincibilityView, new InvincibilityViewComponent { instance = newInstance });
@@ -158,8 +158,8 @@ public sealed partial class CoreEntity : Entitas.Entity {
         RemoveComponent(CoreComponentsLookup.InvincibilityView);
     }
 
-    public LootCoinChanceComponent lootCoinChance { get { return (LootCoinChanceComponent)GetComponent(CoreComponentsLookup.LootCoinChance); } }
-    public bool hasLootCoinChance { get { return HasComponent(CoreComponentsLookup.LootCoinChance); } }
+    public LootCoinChanceComponent lootCoinChance => (LootCoinChanceComponent)GetComponent(CoreComponentsLookup.LootCoinChance);
+    public bool hasLootCoinChance => HasComponent(CoreComponentsLookup.LootCoinChance);
 
     public void AddLootCoinChance(float newValue) {
         AddComponent(CoreComponentsLookup.LootCoinChance, new LootCoinChanceComponent { value = newValue });
@@ -180,51 +180,51 @@ public sealed partial class CoreEntity : Entitas.Entity {
         set { if (value != isCameraTarget) { if (value) AddComponent(CoreComponentsLookup.CameraTarget, cameraTargetComponent); else RemoveComponent(CoreComponentsLookup.CameraTarget); } }
     }
 
-    public MovementDestinationComponent movementDestination { get { return (MovementDestinationComponent)GetComponent(CoreComponentsLookup.MovementDestination); } }
-    public bool hasMovementDestination { get { return HasComponent(CoreComponentsLookup.MovementDestination); } }
+    public MovementDestinationComponent movementDestination => (MovementDestinationComponent)GetComponent(CoreComponentsLookup.MovementDestination);
+    public bool hasMovementDestination => HasComponent(CoreComponentsLookup.MovementDestination);
 
     public void ReplaceMovementDestination(Vector3 newValue) {
         ReplaceComponent(CoreComponentsLookup.MovementDestination, new MovementDestinationComponent { value = newValue });
     }
 
-    public RotationTargetComponent rotationTarget { get { return (RotationTargetComponent)GetComponent(CoreComponentsLookup.RotationTarget); } }
+    public RotationTargetComponent rotationTarget => (RotationTargetComponent)GetComponent(CoreComponentsLookup.RotationTarget);
 
     public void ReplaceRotationTarget(Vector3 newValue) {
         ReplaceComponent(CoreComponentsLookup.RotationTarget, new RotationTargetComponent { value = newValue });
     }
 
-    public SpeedModifierComponent speedModifier { get { return (SpeedModifierComponent)GetComponent(CoreComponentsLookup.SpeedModifier); } }
-    public bool hasSpeedModifier { get { return HasComponent(CoreComponentsLookup.SpeedModifier); } }
+    public SpeedModifierComponent speedModifier => (SpeedModifierComponent)GetComponent(CoreComponentsLookup.SpeedModifier);
+    public bool hasSpeedModifier => HasComponent(CoreComponentsLookup.SpeedModifier);
 
     public void AddSpeedModifier(float newValue) {
         AddComponent(CoreComponentsLookup.SpeedModifier, new SpeedModifierComponent { value = newValue });
     }
 
-    public bool hasPickupDroppingNPC { get { return HasComponent(CoreComponentsLookup.PickupDroppingNPC); } }
+    public bool hasPickupDroppingNPC => HasComponent(CoreComponentsLookup.PickupDroppingNPC);
 
     public void AddPickupDroppingNPC(PickupDroppingNPC newValue) {
         AddComponent(CoreComponentsLookup.PickupDroppingNPC, new PickupDroppingNPCComponent { value = newValue });
     }
 
-    public PlayerKilledListenerComponent playerKilledListener { get { return (PlayerKilledListenerComponent)GetComponent(CoreComponentsLookup.PlayerKilledListener); } }
+    public PlayerKilledListenerComponent playerKilledListener => (PlayerKilledListenerComponent)GetComponent(CoreComponentsLookup.PlayerKilledListener);
 
     public void AddPlayerKilledListener(IPlayerKilledListener newListener) {
         AddComponent(CoreComponentsLookup.PlayerKilledListener, new PlayerKilledListenerComponent { listener = newListener });
     }
 
-    public PlayerMovementDestinationListenerComponent playerMovementDestinationListener { get { return (PlayerMovementDestinationListenerComponent)GetComponent(CoreComponentsLookup.PlayerMovementDestinationListener); } }
+    public PlayerMovementDestinationListenerComponent playerMovementDestinationListener => (PlayerMovementDestinationListenerComponent)GetComponent(CoreComponentsLookup.PlayerMovementDestinationListener);
 
     public void AddPlayerMovementDestinationListener(IPlayerMovementDestinationListener newListener) {
         AddComponent(CoreComponentsLookup.PlayerMovementDestinationListener, new PlayerMovementDestinationListenerComponent { listener = newListener });
     }
 
-    public PlayerSpeedModifierListenerComponent playerSpeedModifierListener { get { return (PlayerSpeedModifierListenerComponent)GetComponent(CoreComponentsLookup.PlayerSpeedModifierListener); } }
+    public PlayerSpeedModifierListenerComponent playerSpeedModifierListener => (PlayerSpeedModifierListenerComponent)GetComponent(CoreComponentsLookup.PlayerSpeedModifierListener);
 
     public void AddPlayerSpeedModifierListener(IPlayerSpeedModifierListener newListener) {
         AddComponent(CoreComponentsLookup.PlayerSpeedModifierListener, new PlayerSpeedModifierListenerComponent { listener = newListener });
     }
 
-    public PlayerTileCoordsListenerComponent playerTileCoordsListener { get { return (PlayerTileCoordsListenerComponent)GetComponent(CoreComponentsLookup.PlayerTileCoordsListener); } }
+    public PlayerTileCoordsListenerComponent playerTileCoordsListener => (PlayerTileCoordsListenerComponent)GetComponent(CoreComponentsLookup.PlayerTileCoordsListener);
 
     public void AddPlayerTileCoordsListener(IPlayerTileCoordsListener newListener) {
         AddComponent(CoreComponentsLookup.PlayerTileCoordsListener, new PlayerTileCoordsListenerComponent { listener = newListener });
@@ -237,8 +237,8 @@ public sealed partial class CoreEntity : Entitas.Entity {
         set { if (value != isPlayer) { if (value) AddComponent(CoreComponentsLookup.Player, playerComponent); else RemoveComponent(CoreComponentsLookup.Player); } }
     }
 
-    public PositionComponent position { get { return (PositionComponent)GetComponent(CoreComponentsLookup.Position); } }
-    public bool hasPosition { get { return HasComponent(CoreComponentsLookup.Position); } }
+    public PositionComponent position => (PositionComponent)GetComponent(CoreComponentsLookup.Position);
+    public bool hasPosition => HasComponent(CoreComponentsLookup.Position);
 
     public void AddPosition(Vector3 newValue) {
         AddComponent(CoreComponentsLookup.Position, new PositionComponent { value = newValue });
@@ -255,7 +255,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
         set { if (value != isRebuildBoard) { if (value) AddComponent(CoreComponentsLookup.RebuildBoard, rebuildBoardComponent); else RemoveComponent(CoreComponentsLookup.RebuildBoard); } }
     }
 
-    public RebuildBoardListenerComponent rebuildBoardListener { get { return (RebuildBoardListenerComponent)GetComponent(CoreComponentsLookup.RebuildBoardListener); } }
+    public RebuildBoardListenerComponent rebuildBoardListener => (RebuildBoardListenerComponent)GetComponent(CoreComponentsLookup.RebuildBoardListener);
 
     public void AddRebuildBoardListener(IRebuildBoardListener newListener) {
         AddComponent(CoreComponentsLookup.RebuildBoardListener, new RebuildBoardListenerComponent { listener = newListener });

@@ -198,8 +198,6 @@ public sealed class MetaContext : Entitas.Context<MetaEntity> {
     }
 
     public MetaEntity timeToNextQuestEntity { get { return GetGroup(MetaMatcher.TimeToNextQuest).GetSingleEntity(); } }
-    public TimeToNextQuestComponent timeToNextQuest { get { return timeToNextQuestEntity.timeToNextQuest; } }
-    public bool hasTimeToNextQuest { get { return timeToNextQuestEntity != null; } }
 
     public void ReplaceTimeToNextQuest(float newValue) {
         var entity = timeToNextQuestEntity;

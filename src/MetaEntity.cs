@@ -8,7 +8,7 @@ using Zalvevex.RateUs;
 
 public sealed partial class MetaEntity : Entitas.Entity {
 
-    public BiomeChangedListenerComponent biomeChangedListener { get { return (BiomeChangedListenerComponent)GetComponent(MetaComponentsLookup.BiomeChangedListener); } }
+    public BiomeChangedListenerComponent biomeChangedListener => (BiomeChangedListenerComponent)GetComponent(MetaComponentsLookup.BiomeChangedListener);
 
     public void AddBiomeChangedListener(IBiomeChangedListener newListener) {
         AddComponent(MetaComponentsLookup.BiomeChangedListener, new BiomeChangedListenerComponent { listener = newListener });
@@ -21,8 +21,8 @@ public sealed partial class MetaEntity : Entitas.Entity {
         set { if (value != isBonfireVisited) { if (value) AddComponent(MetaComponentsLookup.BonfireVisited, bonfireVisitedComponent); else RemoveComponent(MetaComponentsLookup.BonfireVisited); } }
     }
 
-    public CurrentBiomeComponent currentBiome { get { return (CurrentBiomeComponent)GetComponent(MetaComponentsLookup.CurrentBiome); } }
-    public bool hasCurrentBiome { get { return HasComponent(MetaComponentsLookup.CurrentBiome); } }
+    public CurrentBiomeComponent currentBiome => (CurrentBiomeComponent)GetComponent(MetaComponentsLookup.CurrentBiome);
+    public bool hasCurrentBiome => HasComponent(MetaComponentsLookup.CurrentBiome);
 
     public void AddCurrentBiome(Biome newValue, float newStartDistance) {
         AddComponent(MetaComponentsLookup.CurrentBiome, new CurrentBiomeComponent { value = newValue, startDistance = newStartDistance });
@@ -32,8 +32,8 @@ public sealed partial class MetaEntity : Entitas.Entity {
         ReplaceComponent(MetaComponentsLookup.CurrentBiome, new CurrentBiomeComponent { value = newValue, startDistance = newStartDistance });
     }
 
-    public NewUnlockedBiomeComponent newUnlockedBiome { get { return (NewUnlockedBiomeComponent)GetComponent(MetaComponentsLookup.NewUnlockedBiome); } }
-    public bool hasNewUnlockedBiome { get { return HasComponent(MetaComponentsLookup.NewUnlockedBiome); } }
+    public NewUnlockedBiomeComponent newUnlockedBiome => (NewUnlockedBiomeComponent)GetComponent(MetaComponentsLookup.NewUnlockedBiome);
+    public bool hasNewUnlockedBiome => HasComponent(MetaComponentsLookup.NewUnlockedBiome);
 
     public void AddNewUnlockedBiome(Biome newValue) {
         AddComponent(MetaComponentsLookup.NewUnlockedBiome, new NewUnlockedBiomeComponent { value = newValue });
@@ -43,13 +43,13 @@ public sealed partial class MetaEntity : Entitas.Entity {
         ReplaceComponent(MetaComponentsLookup.NewUnlockedBiome, new NewUnlockedBiomeComponent { value = newValue });
     }
 
-    public NewUnlockedBiomeListenerComponent newUnlockedBiomeListener { get { return (NewUnlockedBiomeListenerComponent)GetComponent(MetaComponentsLookup.NewUnlockedBiomeListener); } }
+    public NewUnlockedBiomeListenerComponent newUnlockedBiomeListener => (NewUnlockedBiomeListenerComponent)GetComponent(MetaComponentsLookup.NewUnlockedBiomeListener);
 
     public void AddNewUnlockedBiomeListener(INewUnlockedBiomeListener newListener) {
         AddComponent(MetaComponentsLookup.NewUnlockedBiomeListener, new NewUnlockedBiomeListenerComponent { listener = newListener });
     }
 
-    public PreviousBiomeComponent previousBiome { get { return (PreviousBiomeComponent)GetComponent(MetaComponentsLookup.PreviousBiome); } }
+    public PreviousBiomeComponent previousBiome => (PreviousBiomeComponent)GetComponent(MetaComponentsLookup.PreviousBiome);
 
     public void AddPreviousBiome(Biome newValue) {
         AddComponent(MetaComponentsLookup.PreviousBiome, new PreviousBiomeComponent { value = newValue });
@@ -59,8 +59,8 @@ public sealed partial class MetaEntity : Entitas.Entity {
         ReplaceComponent(MetaComponentsLookup.PreviousBiome, new PreviousBiomeComponent { value = newValue });
     }
 
-    public StartingBiomeComponent startingBiome { get { return (StartingBiomeComponent)GetComponent(MetaComponentsLookup.StartingBiome); } }
-    public bool hasStartingBiome { get { return HasComponent(MetaComponentsLookup.StartingBiome); } }
+    public StartingBiomeComponent startingBiome => (StartingBiomeComponent)GetComponent(MetaComponentsLookup.StartingBiome);
+    public bool hasStartingBiome => HasComponent(MetaComponentsLookup.StartingBiome);
 
     public void AddStartingBiome(Biome newValue) {
         AddComponent(MetaComponentsLookup.StartingBiome, new StartingBiomeComponent { value = newValue });
@@ -70,14 +70,14 @@ public sealed partial class MetaEntity : Entitas.Entity {
         ReplaceComponent(MetaComponentsLookup.StartingBiome, new StartingBiomeComponent { value = newValue });
     }
 
-    public UnlockedBiomeComponent unlockedBiome { get { return (UnlockedBiomeComponent)GetComponent(MetaComponentsLookup.UnlockedBiome); } }
-    public bool hasUnlockedBiome { get { return HasComponent(MetaComponentsLookup.UnlockedBiome); } }
+    public UnlockedBiomeComponent unlockedBiome => (UnlockedBiomeComponent)GetComponent(MetaComponentsLookup.UnlockedBiome);
+    public bool hasUnlockedBiome => HasComponent(MetaComponentsLookup.UnlockedBiome);
 
     public void AddUnlockedBiome(Biome newValue) {
         AddComponent(MetaComponentsLookup.UnlockedBiome, new UnlockedBiomeComponent { value = newValue });
     }
 
-    public UnlockedBiomeListenerComponent unlockedBiomeListener { get { return (UnlockedBiomeListenerComponent)GetComponent(MetaComponentsLookup.UnlockedBiomeListener); } }
+    public UnlockedBiomeListenerComponent unlockedBiomeListener => (UnlockedBiomeListenerComponent)GetComponent(MetaComponentsLookup.UnlockedBiomeListener);
 
     public void AddUnlockedBiomeListener(IUnlockedBiomeListener newListener) {
         AddComponent(MetaComponentsLookup.UnlockedBiomeListener, new UnlockedBiomeListenerComponent { listener = newListener });
@@ -90,8 +90,8 @@ public sealed partial class MetaEntity : Entitas.Entity {
         set { if (value != flagCloudSaveSyncCompleted) { if (value) AddComponent(MetaComponentsLookup.CloudSaveSyncCompleted, cloudSaveSyncCompletedComponent); else RemoveComponent(MetaComponentsLookup.CloudSaveSyncCompleted); } }
     }
 
-    public RewardedAdReadyComponent rewardedAdReady { get { return (RewardedAdReadyComponent)GetComponent(MetaComponentsLookup.RewardedAdReady); } }
-    public bool hasRewardedAdReady { get { return HasComponent(MetaComponentsLookup.RewardedAdReady); } }
+    public RewardedAdReadyComponent rewardedAdReady => (RewardedAdReadyComponent)GetComponent(MetaComponentsLookup.RewardedAdReady);
+    public bool hasRewardedAdReady => HasComponent(MetaComponentsLookup.RewardedAdReady);
 
     public void AddRewardedAdReady(bool newValue) {
         AddComponent(MetaComponentsLookup.RewardedAdReady, new RewardedAdReadyComponent { value = newValue });
@@ -101,7 +101,7 @@ public sealed partial class MetaEntity : Entitas.Entity {
         ReplaceComponent(MetaComponentsLookup.RewardedAdReady, new RewardedAdReadyComponent { value = newValue });
     }
 
-    public RewardedAdReadyListenerComponent rewardedAdReadyListener { get { return (RewardedAdReadyListenerComponent)GetComponent(MetaComponentsLookup.RewardedAdReadyListener); } }
+    public RewardedAdReadyListenerComponent rewardedAdReadyListener => (RewardedAdReadyListenerComponent)GetComponent(MetaComponentsLookup.RewardedAdReadyListener);
 
     public void AddRewardedAdReadyListener(IRewardedAdReadyListener newListener) {
         AddComponent(MetaComponentsLookup.RewardedAdReadyListener, new RewardedAdReadyListenerComponent { listener = newListener });
@@ -121,8 +121,8 @@ public sealed partial class MetaEntity : Entitas.Entity {
         set { if (value != flagDestroy) { if (value) AddComponent(MetaComponentsLookup.Destroy, destroyComponent); else RemoveComponent(MetaComponentsLookup.Destroy); } }
     }
 
-    public GameStateComponent gameState { get { return (GameStateComponent)GetComponent(MetaComponentsLookup.GameState); } }
-    public bool hasGameState { get { return HasComponent(MetaComponentsLookup.GameState); } }
+    public GameStateComponent gameState => (GameStateComponent)GetComponent(MetaComponentsLookup.GameState);
+    public bool hasGameState => HasComponent(MetaComponentsLookup.GameState);
 
     public void AddGameState(GameState newCurrent, GameState newPrevious) {
         AddComponent(MetaComponentsLookup.GameState, new GameStateComponent { current = newCurrent, previous = newPrevious });
@@ -132,13 +132,13 @@ public sealed partial class MetaEntity : Entitas.Entity {
         ReplaceComponent(MetaComponentsLookup.GameState, new GameStateComponent { current = newCurrent, previous = newPrevious });
     }
 
-    public GameStateListenerComponent gameStateListener { get { return (GameStateListenerComponent)GetComponent(MetaComponentsLookup.GameStateListener); } }
+    public GameStateListenerComponent gameStateListener => (GameStateListenerComponent)GetComponent(MetaComponentsLookup.GameStateListener);
 
     public void AddGameStateListener(IGameStateListener newListener) {
         AddComponent(MetaComponentsLookup.GameStateListener, new GameStateListenerComponent { listener = newListener });
     }
 
-    public MetaLevelComponent metaLevel { get { return (MetaLevelComponent)GetComponent(MetaComponentsLookup.MetaLevel); } }
+    public MetaLevelComponent metaLevel => (MetaLevelComponent)GetComponent(MetaComponentsLookup.MetaLevel);
 
     public void AddMetaLevel(float newValue) {
         AddComponent(MetaComponentsLookup.MetaLevel, new MetaLevelComponent { value = newValue });
@@ -148,14 +148,14 @@ public sealed partial class MetaEntity : Entitas.Entity {
         ReplaceComponent(MetaComponentsLookup.MetaLevel, new MetaLevelComponent { value = newValue });
     }
 
-    public ClaimedTimeComponent claimedTime { get { return (ClaimedTimeComponent)GetComponent(MetaComponentsLookup.ClaimedTime); } }
+    public ClaimedTimeComponent claimedTime => (ClaimedTimeComponent)GetComponent(MetaComponentsLookup.ClaimedTime);
 
     public void AddClaimedTime(DateTime newValue) {
         AddComponent(MetaComponentsLookup.ClaimedTime, new ClaimedTimeComponent { value = newValue });
     }
 
-    public HasFinishedStartingQuestsComponent hasFinishedStartingQuests { get { return (HasFinishedStartingQuestsComponent)GetComponent(MetaComponentsLookup.HasFinishedStartingQuests); } }
-    public bool hasHasFinishedStartingQuests { get { return HasComponent(MetaComponentsLookup.HasFinishedStartingQuests); } }
+    public HasFinishedStartingQuestsComponent hasFinishedStartingQuests => (HasFinishedStartingQuestsComponent)GetComponent(MetaComponentsLookup.HasFinishedStartingQuests);
+    public bool hasHasFinishedStartingQuests => HasComponent(MetaComponentsLookup.HasFinishedStartingQuests);
 
     public void AddHasFinishedStartingQuests(bool newValue) {
         AddComponent(MetaComponentsLookup.HasFinishedStartingQuests, new HasFinishedStartingQuestsComponent { value = newValue });
@@ -165,8 +165,8 @@ public sealed partial class MetaEntity : Entitas.Entity {
         ReplaceComponent(MetaComponentsLookup.HasFinishedStartingQuests, new HasFinishedStartingQuestsComponent { value = newValue });
     }
 
-    public LastQuestClaimedDateComponent lastQuestClaimedDate { get { return (LastQuestClaimedDateComponent)GetComponent(MetaComponentsLookup.LastQuestClaimedDate); } }
-    public bool hasLastQuestClaimedDate { get { return HasComponent(MetaComponentsLookup.LastQuestClaimedDate); } }
+    public LastQuestClaimedDateComponent lastQuestClaimedDate => (LastQuestClaimedDateComponent)GetComponent(MetaComponentsLookup.LastQuestClaimedDate);
+    public bool hasLastQuestClaimedDate => HasComponent(MetaComponentsLookup.LastQuestClaimedDate);
 
     public void AddLastQuestClaimedDate(DateTime newValue) {
         AddComponent(MetaComponentsLookup.LastQuestClaimedDate, new LastQuestClaimedDateComponent { value = newValue });
@@ -176,14 +176,14 @@ public sealed partial class MetaEntity : Entitas.Entity {
         ReplaceComponent(MetaComponentsLookup.LastQuestClaimedDate, new LastQuestClaimedDateComponent { value = newValue });
     }
 
-    public LastQuestClaimedDateListenerComponent lastQuestClaimedDateListener { get { return (LastQuestClaimedDateListenerComponent)GetComponent(MetaComponentsLookup.LastQuestClaimedDateListener); } }
+    public LastQuestClaimedDateListenerComponent lastQuestClaimedDateListener => (LastQuestClaimedDateListenerComponent)GetComponent(MetaComponentsLookup.LastQuestClaimedDateListener);
 
     public void AddLastQuestClaimedDateListener(ILastQuestClaimedDateListener newListener) {
         AddComponent(MetaComponentsLookup.LastQuestClaimedDateListener, new LastQuestClaimedDateListenerComponent { listener = newListener });
     }
 
-    public LastRerolledQuestComponent lastRerolledQuest { get { return (LastRerolledQuestComponent)GetComponent(MetaComponentsLookup.LastRerolledQuest); } }
-    public bool hasLastRerolledQuest { get { return HasComponent(MetaComponentsLookup.LastRerolledQuest); } }
+    public LastRerolledQuestComponent lastRerolledQuest => (LastRerolledQuestComponent)GetComponent(MetaComponentsLookup.LastRerolledQuest);
+    public bool hasLastRerolledQuest => HasComponent(MetaComponentsLookup.LastRerolledQuest);
 
     public void AddLastRerolledQuest(Quest newValue) {
         AddComponent(MetaComponentsLookup.LastRerolledQuest, new LastRerolledQuestComponent { value = newValue });
@@ -193,8 +193,8 @@ public sealed partial class MetaEntity : Entitas.Entity {
         ReplaceComponent(MetaComponentsLookup.LastRerolledQuest, new LastRerolledQuestComponent { value = newValue });
     }
 
-    public LastTimeQuestsVisibleDateComponent lastTimeQuestsVisibleDate { get { return (LastTimeQuestsVisibleDateComponent)GetComponent(MetaComponentsLookup.LastTimeQuestsVisibleDate); } }
-    public bool hasLastTimeQuestsVisibleDate { get { return HasComponent(MetaComponentsLookup.LastTimeQuestsVisibleDate); } }
+    public LastTimeQuestsVisibleDateComponent lastTimeQuestsVisibleDate => (LastTimeQuestsVisibleDateComponent)GetComponent(MetaComponentsLookup.LastTimeQuestsVisibleDate);
+    public bool hasLastTimeQuestsVisibleDate => HasComponent(MetaComponentsLookup.LastTimeQuestsVisibleDate);
 
     public void AddLastTimeQuestsVisibleDate(DateTime newValue) {
         AddComponent(MetaComponentsLookup.LastTimeQuestsVisibleDate, new LastTimeQuestsVisibleDateComponent { value = newValue });
@@ -204,7 +204,7 @@ public sealed partial class MetaEntity : Entitas.Entity {
         ReplaceComponent(MetaComponentsLookup.LastTimeQuestsVisibleDate, new LastTimeQuestsVisibleDateComponent { value = newValue });
     }
 
-    public LastTimeQuestsVisibleDateListenerComponent lastTimeQuestsVisibleDateListener { get { return (LastTimeQuestsVisibleDateListenerComponent)GetComponent(MetaComponentsLookup.LastTimeQuestsVisibleDateListener); } }
+    public LastTimeQuestsVisibleDateListenerComponent lastTimeQuestsVisibleDateListener => (LastTimeQuestsVisibleDateListenerComponent)GetComponent(MetaComponentsLookup.LastTimeQuestsVisibleDateListener);
 
     public void AddLastTimeQuestsVisibleDateListener(ILastTimeQuestsVisibleDateListener newListener) {
         AddComponent(MetaComponentsLookup.LastTimeQuestsVisibleDateListener, new LastTimeQuestsVisibleDateListenerComponent { listener = newListener });
@@ -217,54 +217,58 @@ public sealed partial class MetaEntity : Entitas.Entity {
         set { if (value != isNewQuestForced) { if (value) AddComponent(MetaComponentsLookup.NewQuestForced, newQuestForcedComponent); else RemoveComponent(MetaComponentsLookup.NewQuestForced); } }
     }
 
-    public ProgressComponent progress { get { return (ProgressComponent)GetComponent(MetaComponentsLookup.Progress); } }
+    public ProgressComponent progress => (ProgressComponent)GetComponent(MetaComponentsLookup.Progress);
 
     public void AddProgress(int newValue) {
         AddComponent(MetaComponentsLookup.Progress, new ProgressComponent { value = newValue });
     }
 
-    public QuestAssetComponent questAsset { get { return (QuestAssetComponent)GetComponent(MetaComponentsLookup.QuestAsset); } }
+    public void ReplaceProgress(int newValue) {
+        ReplaceComponent(MetaComponentsLookup.Progress, new ProgressComponent { value = newValue });
+    }
+
+    public QuestAssetComponent questAsset => (QuestAssetComponent)GetComponent(MetaComponentsLookup.QuestAsset);
 
     public void AddQuestAsset(Quest newAsset) {
         AddComponent(MetaComponentsLookup.QuestAsset, new QuestAssetComponent { asset = newAsset });
     }
 
-    public bool hasQuest { get { return HasComponent(MetaComponentsLookup.Quest); } }
+    public bool hasQuest => HasComponent(MetaComponentsLookup.Quest);
 
     public void AddQuest() {
         var index = MetaComponentsLookup.Quest;
         AddComponent(index, CreateComponent(index, typeof(QuestComponent)));
     }
 
-    public QuestGoalComponent questGoal { get { return (QuestGoalComponent)GetComponent(MetaComponentsLookup.QuestGoal); } }
-    public bool hasQuestGoal { get { return HasComponent(MetaComponentsLookup.QuestGoal); } }
+    public QuestGoalComponent questGoal => (QuestGoalComponent)GetComponent(MetaComponentsLookup.QuestGoal);
+    public bool hasQuestGoal => HasComponent(MetaComponentsLookup.QuestGoal);
 
     public void AddQuestGoal(int newValue) {
         AddComponent(MetaComponentsLookup.QuestGoal, new QuestGoalComponent { value = newValue });
     }
 
-    public QuestListenerComponent questListener { get { return (QuestListenerComponent)GetComponent(MetaComponentsLookup.QuestListener); } }
+    public QuestListenerComponent questListener => (QuestListenerComponent)GetComponent(MetaComponentsLookup.QuestListener);
 
     public void AddQuestListener(IQuestListener newListener) {
         AddComponent(MetaComponentsLookup.QuestListener, new QuestListenerComponent { listener = newListener });
     }
 
-    public QuestParametersComponent questParameters { get { return (QuestParametersComponent)GetComponent(MetaComponentsLookup.QuestParameters); } }
-    public bool hasQuestParameters { get { return HasComponent(MetaComponentsLookup.QuestParameters); } }
+    public QuestParametersComponent questParameters => (QuestParametersComponent)GetComponent(MetaComponentsLookup.QuestParameters);
+    public bool hasQuestParameters => HasComponent(MetaComponentsLookup.QuestParameters);
 
     public void AddQuestParameters(string[] newParameters) {
         AddComponent(MetaComponentsLookup.QuestParameters, new QuestParametersComponent { parameters = newParameters });
     }
 
-    public QuestTierComponent questTier { get { return (QuestTierComponent)GetComponent(MetaComponentsLookup.QuestTier); } }
-    public bool hasQuestTier { get { return HasComponent(MetaComponentsLookup.QuestTier); } }
+    public QuestTierComponent questTier => (QuestTierComponent)GetComponent(MetaComponentsLookup.QuestTier);
+    public bool hasQuestTier => HasComponent(MetaComponentsLookup.QuestTier);
 
     public void AddQuestTier(int newValue) {
         AddComponent(MetaComponentsLookup.QuestTier, new QuestTierComponent { value = newValue });
     }
 
-    public StartingQuestsProgressComponent startingQuestsProgress { get { return (StartingQuestsProgressComponent)GetComponent(MetaComponentsLookup.StartingQuestsProgress); } }
-    public bool hasStartingQuestsProgress { get { return HasComponent(MetaComponentsLookup.StartingQuestsProgress); } }
+    public StartingQuestsProgressComponent startingQuestsProgress => (StartingQuestsProgressComponent)GetComponent(MetaComponentsLookup.StartingQuestsProgress);
+    public bool hasStartingQuestsProgress => HasComponent(MetaComponentsLookup.StartingQuestsProgress);
 
     public void AddStartingQuestsProgress(int newValue) {
         AddComponent(MetaComponentsLookup.StartingQuestsProgress, new StartingQuestsProgressComponent { value = newValue });
@@ -274,8 +278,8 @@ public sealed partial class MetaEntity : Entitas.Entity {
         ReplaceComponent(MetaComponentsLookup.StartingQuestsProgress, new StartingQuestsProgressComponent { value = newValue });
     }
 
-    public TimeToNextQuestComponent timeToNextQuest { get { return (TimeToNextQuestComponent)GetComponent(MetaComponentsLookup.TimeToNextQuest); } }
-    public bool hasTimeToNextQuest { get { return HasComponent(MetaComponentsLookup.TimeToNextQuest); } }
+    public TimeToNextQuestComponent timeToNextQuest => (TimeToNextQuestComponent)GetComponent(MetaComponentsLookup.TimeToNextQuest);
+    public bool hasTimeToNextQuest => HasComponent(MetaComponentsLookup.TimeToNextQuest);
 
     public void AddTimeToNextQuest(float newValue) {
         AddComponent(MetaComponentsLookup.TimeToNextQuest, new TimeToNextQuestComponent { value = newValue });
@@ -285,14 +289,14 @@ public sealed partial class MetaEntity : Entitas.Entity {
         ReplaceComponent(MetaComponentsLookup.TimeToNextQuest, new TimeToNextQuestComponent { value = newValue });
     }
 
-    public TimeToNextQuestListenerComponent timeToNextQuestListener { get { return (TimeToNextQuestListenerComponent)GetComponent(MetaComponentsLookup.TimeToNextQuestListener); } }
+    public TimeToNextQuestListenerComponent timeToNextQuestListener => (TimeToNextQuestListenerComponent)GetComponent(MetaComponentsLookup.TimeToNextQuestListener);
 
     public void AddTimeToNextQuestListener(ITimeToNextQuestListener newListener) {
         AddComponent(MetaComponentsLookup.TimeToNextQuestListener, new TimeToNextQuestListenerComponent { listener = newListener });
     }
 
-    public HasRatedUsComponent hasRatedUs { get { return (HasRatedUsComponent)GetComponent(MetaComponentsLookup.HasRatedUs); } }
-    public bool hasHasRatedUs { get { return HasComponent(MetaComponentsLookup.HasRatedUs); } }
+    public HasRatedUsComponent hasRatedUs => (HasRatedUsComponent)GetComponent(MetaComponentsLookup.HasRatedUs);
+    public bool hasHasRatedUs => HasComponent(MetaComponentsLookup.HasRatedUs);
 
     public void AddHasRatedUs(bool newValue) {
         AddComponent(MetaComponentsLookup.HasRatedUs, new HasRatedUsComponent { value = newValue });
@@ -302,8 +306,8 @@ public sealed partial class MetaEntity : Entitas.Entity {
         ReplaceComponent(MetaComponentsLookup.HasRatedUs, new HasRatedUsComponent { value = newValue });
     }
 
-    public LastRateUsShownDateComponent lastRateUsShownDate { get { return (LastRateUsShownDateComponent)GetComponent(MetaComponentsLookup.LastRateUsShownDate); } }
-    public bool hasLastRateUsShownDate { get { return HasComponent(MetaComponentsLookup.LastRateUsShownDate); } }
+    public LastRateUsShownDateComponent lastRateUsShownDate => (LastRateUsShownDateComponent)GetComponent(MetaComponentsLookup.LastRateUsShownDate);
+    public bool hasLastRateUsShownDate => HasComponent(MetaComponentsLookup.LastRateUsShownDate);
 
     public void AddLastRateUsShownDate(DateTime newValue) {
         AddComponent(MetaComponentsLookup.LastRateUsShownDate, new LastRateUsShownDateComponent { value = newValue });

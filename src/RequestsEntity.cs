@@ -8,8 +8,8 @@ using Zalvevex.Inventory.MetaLevel;
 
 public sealed partial class RequestsEntity : Entitas.Entity {
 
-    public ChangeStartingBiomeRequestComponent changeStartingBiomeRequest { get { return (ChangeStartingBiomeRequestComponent)GetComponent(RequestsComponentsLookup.ChangeStartingBiomeRequest); } }
-    public bool hasChangeStartingBiomeRequest { get { return HasComponent(RequestsComponentsLookup.ChangeStartingBiomeRequest); } }
+    public ChangeStartingBiomeRequestComponent changeStartingBiomeRequest => (ChangeStartingBiomeRequestComponent)GetComponent(RequestsComponentsLookup.ChangeStartingBiomeRequest);
+    public bool hasChangeStartingBiomeRequest => HasComponent(RequestsComponentsLookup.ChangeStartingBiomeRequest);
 
     public void AddChangeStartingBiomeRequest(Biome newValue) {
         AddComponent(RequestsComponentsLookup.ChangeStartingBiomeRequest, new ChangeStartingBiomeRequestComponent { value = newValue });
@@ -44,8 +44,8 @@ public sealed partial class RequestsEntity : Entitas.Entity {
         set { if (value != flagDestroy) { if (value) AddComponent(RequestsComponentsLookup.Destroy, destroyComponent); else RemoveComponent(RequestsComponentsLookup.Destroy); } }
     }
 
-    public DirectionChangeQueueComponent directionChangeQueue { get { return (DirectionChangeQueueComponent)GetComponent(RequestsComponentsLookup.DirectionChangeQueue); } }
-    public bool hasDirectionChangeQueue { get { return HasComponent(RequestsComponentsLookup.DirectionChangeQueue); } }
+    public DirectionChangeQueueComponent directionChangeQueue => (DirectionChangeQueueComponent)GetComponent(RequestsComponentsLookup.DirectionChangeQueue);
+    public bool hasDirectionChangeQueue => HasComponent(RequestsComponentsLookup.DirectionChangeQueue);
 
     public void AddDirectionChangeQueue(LinkedList<Vector3> newValue) {
         AddComponent(RequestsComponentsLookup.DirectionChangeQueue, new DirectionChangeQueueComponent { value = newValue });

@@ -4,21 +4,21 @@ using Zalvevex.Board;
 
 public sealed partial class TilesEntity : Entitas.Entity {
 
-    public BiomeComponent biome { get { return (BiomeComponent)GetComponent(TilesComponentsLookup.Biome); } }
+    public BiomeComponent biome => (BiomeComponent)GetComponent(TilesComponentsLookup.Biome);
 
     public void ReplaceBiome(Biome newValue) {
         ReplaceComponent(TilesComponentsLookup.Biome, new BiomeComponent { value = newValue });
     }
 
-    public TileTypeComponent tileType { get { return (TileTypeComponent)GetComponent(TilesComponentsLookup.TileType); } }
-    public bool hasTileType { get { return HasComponent(TilesComponentsLookup.TileType); } }
+    public TileTypeComponent tileType => (TileTypeComponent)GetComponent(TilesComponentsLookup.TileType);
+    public bool hasTileType => HasComponent(TilesComponentsLookup.TileType);
 
     public void AddTileType(Tile newValue) {
         AddComponent(TilesComponentsLookup.TileType, new TileTypeComponent { value = newValue });
     }
 
-    public PositionComponent position { get { return (PositionComponent)GetComponent(TilesComponentsLookup.Position); } }
-    public bool hasPosition { get { return HasComponent(TilesComponentsLookup.Position); } }
+    public PositionComponent position => (PositionComponent)GetComponent(TilesComponentsLookup.Position);
+    public bool hasPosition => HasComponent(TilesComponentsLookup.Position);
 
     public void AddPosition(Vector3 newValue) {
         AddComponent(TilesComponentsLookup.Position, new PositionComponent { value = newValue });

@@ -3,8 +3,8 @@ using UnityEngine;
 
 public sealed partial class UiEntity : Entitas.Entity {
 
-    public ShopTargetPanelComponent shopTargetPanel { get { return (ShopTargetPanelComponent)GetComponent(UiComponentsLookup.ShopTargetPanel); } }
-    public bool hasShopTargetPanel { get { return HasComponent(UiComponentsLookup.ShopTargetPanel); } }
+    public ShopTargetPanelComponent shopTargetPanel => (ShopTargetPanelComponent)GetComponent(UiComponentsLookup.ShopTargetPanel);
+    public bool hasShopTargetPanel => HasComponent(UiComponentsLookup.ShopTargetPanel);
 
     public void AddShopTargetPanel(GameObject newGo) {
         AddComponent(UiComponentsLookup.ShopTargetPanel, new ShopTargetPanelComponent { go = newGo });
@@ -14,7 +14,7 @@ public sealed partial class UiEntity : Entitas.Entity {
         RemoveComponent(UiComponentsLookup.ShopTargetPanel);
     }
 
-    public ShopTargetPanelListenerComponent shopTargetPanelListener { get { return (ShopTargetPanelListenerComponent)GetComponent(UiComponentsLookup.ShopTargetPanelListener); } }
+    public ShopTargetPanelListenerComponent shopTargetPanelListener => (ShopTargetPanelListenerComponent)GetComponent(UiComponentsLookup.ShopTargetPanelListener);
 
     public void AddShopTargetPanelListener(List<IShopTargetPanelListener> newValue) {
         AddComponent(UiComponentsLookup.ShopTargetPanelListener, new ShopTargetPanelListenerComponent { value = newValue });

@@ -1,14 +1,10 @@
+using System;
 using System.Linq;
 using Entitas;
 using Zenject;
 
 namespace Zalvevex.Quests
 {
-    /// <summary>
-    /// Grants a quest when one is forced or the time to the next one has run out, while fewer than
-    /// the maximum are active. It is drawn from the configured quests, neither the last rerolled one
-    /// nor an active one.
-    /// </summary>
     public class GrantQuestSystem : IExecuteSystem
     {
         [Inject]
@@ -26,8 +22,14 @@ namespace Zalvevex.Quests
         public void Execute()
         {
             var meta = _contexts.meta;
-            var isDue = meta.isNewQuestForced || (meta.hasTimeToNextQuest && meta.timeToNextQuest.value <= 0f);
-            if (!isDue || _activeQuests.count >= _questsConfig.maxActiveQuests)
+            if (_activeQuests.count >= _questsConfig.maxActiveQuests)
+            {
+                return;
+            }
+            var now = UnbiasedTime.Instance.Now();
+            var secondsLeft = _questsConfig.secondsBetweenQuests - (now - meta.lastQuestClaimedDate.value).TotalSeconds;
+            meta.ReplaceTimeToNextQuest((float)Math.Max(0.0, secondsLeft));
+            if (!meta.isNewQuestForced && secondsLeft > 0)
             {
                 return;
             }
@@ -40,7 +42,6 @@ namespace Zalvevex.Quests
                 return;
             }
             var asset = candidates[UnityEngine.Random.Range(0, candidates.Count)];
-            var now = UnbiasedTime.Instance.Now();
             var questEntity = meta.CreateEntity();
             questEntity.AddQuest();
             questEntity.AddQuestAsset(asset);

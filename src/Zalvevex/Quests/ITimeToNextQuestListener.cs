@@ -1,7 +1,4 @@
 namespace Zalvevex.Quests {
-    /// <summary>
-    /// Told the seconds left until the next quest.
-    /// </summary>
     public interface ITimeToNextQuestListener {
         void OnTimeToNextQuestChanged(float timeToNextQuest);
     }

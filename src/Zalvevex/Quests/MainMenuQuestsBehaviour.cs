@@ -49,6 +49,7 @@ namespace Zalvevex.Quests
             // Listener entities let the meta context call back here when either date changes.
             _contexts.meta.CreateEntity().AddLastQuestClaimedDateListener(this);
             _contexts.meta.CreateEntity().AddLastTimeQuestsVisibleDateListener(this);
+            _contexts.meta.CreateEntity().AddGameStateListener(this);
 
             _mainMenuWindow = GetComponentInParent<Window>();
             _mainMenuWindow.Closed.Add(OnMainMenuClosed);

@@ -3,10 +3,6 @@ using Entitas;
 
 namespace Zalvevex.Quests
 {
-    /// <summary>
-    /// Tells the listeners about every quest entity granted, removed (destroyed ones included) or
-    /// given new progress.
-    /// </summary>
     public class NotifyQuestListenersSystem : ReactiveSystem<MetaEntity>
     {
         private readonly IGroup<MetaEntity> _listeners;

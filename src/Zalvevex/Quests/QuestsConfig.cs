@@ -3,10 +3,6 @@ using UnityEngine;
 
 namespace Zalvevex.Quests
 {
-    /// <summary>
-    /// startingQuests are the first quests of a new player; new quests are drawn from quests, at
-    /// most maxActiveQuests at a time, one every secondsBetweenQuests.
-    /// </summary>
     [CreateAssetMenu(menuName = "Quests/Config")]
     public class QuestsConfig : ScriptableObject
     {

@@ -2,10 +2,6 @@ namespace Zalvevex.Quests
 {
     public class QuestsSystem : InjectableFeature
     {
-        /// <summary>
-        /// Load, save and completion systems for the starting quests, load and save systems for the
-        /// quest dates, the quest grant and the meta listener notifications.
-        /// </summary>
         public QuestsSystem(Contexts contexts)
         {
             Add(new InitStartingQuestsProgressSystem(contexts));
@@ -17,7 +13,6 @@ namespace Zalvevex.Quests
             Add(new InitLastTimeQuestsVisibleDateSystem(contexts));
             Add(new SaveLastQuestClaimedDateSystem(contexts));
             Add(new SaveLastTimeQuestsVisibleDateSystem(contexts));
-            Add(new UpdateTimeToNextQuestSystem(contexts));
             Add(new GrantQuestSystem(contexts));
             Add(new NotifyGameStateListenersSystem(contexts));
             Add(new NotifyQuestListenersSystem(contexts));
