@@ -11,6 +11,12 @@ public static class Program {
         Console.WriteLine("Starting biome: " + meta.startingBiome.value.name);
         Console.WriteLine("Current biome: " + meta.currentBiome.value.name);
         Console.WriteLine("Game state: " + meta.gameState.current);
+        PlayerLoop.Frame();
+        foreach (var quest in meta.GetEntities().Where(e => e.hasQuest)) {
+            Console.WriteLine("Quest: " + quest.questAsset.asset.GetDescription(quest.questTier.value, quest.questGoal.value,
+                quest.questParameters.parameters) + ", " + quest.progress.value + "/" + quest.questGoal.value);
+        }
+        Console.WriteLine("Next quest in: " + scene.nextQuestPanel.timeToNextQuestLabel.text);
         foreach (var e in Analytics.events) {
             Console.WriteLine("Analytics: " + e.name + " " + string.Join(", ", e.data.Select(p => p.Key + "=" + p.Value)));
         }
