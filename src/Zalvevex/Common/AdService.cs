@@ -5,7 +5,7 @@ namespace Zalvevex.Common
 {
     public class AdService : IAdService, IUnityAdsListener
     {
-        private const string GameId = "3456789";
+        private const string GameId = "YOUR_UNITY_ADS_GAME_ID";
         private const string RewardedPlacement = "rewardedVideo";
         private const string InterstitialPlacement = "video";
 
