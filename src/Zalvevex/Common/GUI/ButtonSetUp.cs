@@ -3,6 +3,9 @@ using UnityEngine;
 
 namespace Zalvevex.Common.GUI
 {
+    /// <summary>
+    /// One modal button. The font size and the secondary look are left to the modal's view.
+    /// </summary>
     public class ButtonSetUp
     {
         public readonly string text;
@@ -10,8 +13,6 @@ namespace Zalvevex.Common.GUI
         public readonly Sprite background;
         public readonly bool closeOnClick;
         public readonly bool interactable;
-        public readonly float fontSize;
-        public readonly bool secondary;
         public readonly Sprite icon;
 
         public ButtonSetUp(string text, Action onClick, Sprite background, bool closeOnClick, bool interactable,
@@ -22,8 +23,6 @@ namespace Zalvevex.Common.GUI
             this.background = background;
             this.closeOnClick = closeOnClick;
             this.interactable = interactable;
-            this.fontSize = fontSize;
-            this.secondary = secondary;
             this.icon = icon;
         }
     }
