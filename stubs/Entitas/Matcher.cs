@@ -28,7 +28,6 @@ namespace Entitas
         private readonly int[] _allOf, _anyOf, _noneOf;
         private readonly string _key;
 
-        public string[] componentNames;
 
         private Matcher(IEnumerable<int> allOf, IEnumerable<int> anyOf, IEnumerable<int> noneOf)
         {
