@@ -54,7 +54,7 @@ public class GameScene {
         return asset;
     }
 
-    static T Add<T>(string name, Transform parent = null) where T : Component {
+    public static T Add<T>(string name, Transform parent = null) where T : Component {
         var go = new GameObject(name, typeof(RectTransform));
         go.transform.SetParent(parent);
         return go.AddComponent<T>();

@@ -42,12 +42,6 @@ public class AnimationTests : IEnemyFocusedListener {
         _player.ReplacePosition(new Vector3(x, 0, z));
     }
 
-    static T Child<T>(string name, GameObject parent) where T : Component {
-        var go = new GameObject(name);
-        go.transform.SetParent(parent.transform);
-        return go.AddComponent<T>();
-    }
-
     // An enemy as a scene holds it: its prefab instantiated by the scene's container, its entity given Actor, Enemy and
     // Position, and a frame run.
     (CoreEntity entity, GameObject go) Enemy(float x, float z, int focusDistance = 2) {
@@ -58,9 +52,9 @@ public class AnimationTests : IEnemyFocusedListener {
         behaviour.focusDistance = focusDistance;
         behaviour.attackDistance = 1;
         behaviour.alphaShader = Shader.Find("Alpha");
-        behaviour.attackParticle = Child<ParticleSystem>("AttackParticle", prefab);
-        var model = Child<Animator>("Model", prefab);
-        Child<Renderer>("Mesh", model.gameObject).material = new Material(Shader.Find("Standard"));
+        behaviour.attackParticle = GameScene.Add<ParticleSystem>("AttackParticle", prefab.transform);
+        var model = GameScene.Add<Animator>("Model", prefab.transform);
+        GameScene.Add<Renderer>("Mesh", model.transform).material = new Material(Shader.Find("Standard"));
         var go = _scene.Container.InstantiatePrefab(prefab);
         var entity = Target("enemy", x, z);
         entity.AddActor(go.GetComponent<ActorBehaviour>());
