@@ -41,9 +41,16 @@ public class BiomeTests : IUnlockedBiomeListener, INewUnlockedBiomeListener, IBi
     }
 
     [Fact]
-    public void WithoutASavedBiomeTheFirstIsLoggedEquippedAndUnlocked() {
-        var scene = StartAgain(null, null);
+    public void TheStartAfterTheFirstRunLogsEquipsUnlocksAndSavesTheFirstBiome() {
+        PlayerPrefs.DeleteAll();
+        GameScene.Start();
+        PlayerLoop.Frame();
+        Assert.False(PlayerPrefs.HasKey("tbs.meta.startingBiome"));
+        Analytics.events.Clear();
+        var scene = GameScene.Start();
+        PlayerLoop.Frame();
         Assert.Equal(scene.biomes[0], scene.Contexts.meta.startingBiome.value);
+        Assert.Equal("Forest", PlayerPrefs.GetString("tbs.meta.startingBiome"));
         Assert.Equal(new[] { "Forest" }, Logged("biome_unlocked"));
         Assert.Equal(new[] { "Forest" }, Logged("biome_equipped"));
         Assert.Equal("Forest", PlayerPrefs.GetString("tbs.meta.unlockedBiomes"));

@@ -96,6 +96,9 @@ public class QuestTests {
         _scene.questsConfig.secondsBetweenQuests = 3725;
         PlayerLoop.Frame();
         Assert.Equal("1<size=80%>h</size>, 2<size=80%>m</size>", panel.timeToNextQuestLabel.text);
+        _scene.questsConfig.secondsBetweenQuests = 3600;
+        PlayerLoop.Frame();
+        Assert.Equal("1<size=80%>h</size>", panel.timeToNextQuestLabel.text);
         Meta.ReplaceRewardedAdReady(false);
         PlayerLoop.Frame();
         Assert.Equal(0f, adButton.GetComponent<CanvasGroup>().alpha);

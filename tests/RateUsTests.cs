@@ -18,25 +18,27 @@ public class RateUsTests {
     static Button[] ModalButtons() =>
         UnityEngine.Object.FindObjectsOfType<Button>().Where(b => b.transform.parent.name == "Modal").ToArray();
 
-    static GameScene StartFresh() {
+    // Each case starts from the opposite of what it stores, so a Later that stores anything shows.
+    static GameScene StartFresh(int ratedUs = 0) {
         PlayerPrefs.DeleteAll();
+        PlayerPrefs.SetInt("tbs.meta.ratedUs", ratedUs);
         Application.openedURLs.Clear();
         return GameScene.Start();
     }
 
     [Theory]
-    [InlineData(MessageState.RATED, 1, true)]
-    [InlineData(MessageState.DECLINED, 1, false)]
-    [InlineData(MessageState.REMIND, 0, false)]
-    public void TheBoundAndroidPopupStoresTheAnswer(MessageState answer, int ratedUs, bool opensStore) {
-        var scene = StartFresh();
+    [InlineData(MessageState.RATED, 0, true)]
+    [InlineData(MessageState.DECLINED, 0, false)]
+    [InlineData(MessageState.REMIND, 1, false)]
+    public void TheBoundAndroidPopupStoresTheAnswer(MessageState answer, int storedRatedUs, bool opensStore) {
+        var scene = StartFresh(storedRatedUs);
         var popup = scene.Container.Resolve<IRateUsPopup>();
         Assert.IsType<AndroidRateUsPopup>(popup);
         popup.Show(() => _completed++);
         Assert.Equal("Enjoying the game?", NativeRateUS.Shown.title);
         Assert.Equal("No, thanks", NativeRateUS.Shown.no);
         NativeRateUS.Answer(answer);
-        Assert.Equal(ratedUs, PlayerPrefs.GetInt("tbs.meta.ratedUs"));
+        Assert.Equal(1, PlayerPrefs.GetInt("tbs.meta.ratedUs"));
         Assert.Equal(opensStore ? new[] { "market://details?id=" + Application.identifier } : new string[0], Application.openedURLs);
         Assert.Equal(1, _completed);
 
@@ -47,16 +49,16 @@ public class RateUsTests {
     }
 
     [Theory]
-    [InlineData("Later", 0)]
-    [InlineData("No, thanks", 1)]
-    [InlineData("Rate", 1)]
-    public void TheEditorPopupShowsTheModalWithItsThreeButtons(string pressed, int ratedUs) {
-        var scene = StartFresh();
+    [InlineData("Later", 1)]
+    [InlineData("No, thanks", 0)]
+    [InlineData("Rate", 0)]
+    public void TheEditorPopupShowsTheModalWithItsThreeButtons(string pressed, int storedRatedUs) {
+        var scene = StartFresh(storedRatedUs);
         Show(scene, new EditorRateUsPopup());
         var buttons = ModalButtons();
         Assert.Equal(new[] { "Later", "No, thanks", "Rate" }, buttons.Select(b => b.GetComponentInChildren<TextMeshProUGUI>().text));
         buttons.Single(b => b.GetComponentInChildren<TextMeshProUGUI>().text == pressed).onClick.Invoke();
-        Assert.Equal(ratedUs, PlayerPrefs.GetInt("tbs.meta.ratedUs"));
+        Assert.Equal(1, PlayerPrefs.GetInt("tbs.meta.ratedUs"));
         Assert.Equal(1, _completed);
         Assert.Empty(ModalButtons());
     }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using Zalvevex;
@@ -47,6 +48,13 @@ public class RestartAndEventsTests : IShopTargetPanelListener {
         PlayerLoop.Frame();
         Assert.Equal(1, counter.restarts);
         Assert.Equal("Desert", scene.Contexts.meta.startingBiome.value.name);
+
+        // The unlocked biomes are exactly the synced ones, and a second restart repeats none.
+        scene.Contexts.meta.CreateEntity().flagCloudSaveSyncCompleted = true;
+        PlayerLoop.Frame();
+        PlayerLoop.Frame();
+        Assert.Equal(new[] { "Desert" }, scene.Contexts.meta.GetEntities().Where(e => e.hasUnlockedBiome).Select(e => e.unlockedBiome.value.name));
+        Assert.Equal("Desert", PlayerPrefs.GetString("tbs.meta.unlockedBiomes"));
     }
 
     [Fact]

@@ -49,6 +49,10 @@ namespace Zalvevex {
         }
 
         public void OnGameRestart() {
+            // The load adds the saved unlocked biomes again, so the earlier ones go first.
+            foreach (var entity in _contexts.meta.GetGroup(MetaMatcher.UnlockedBiome).GetEntities()) {
+                entity.Destroy();
+            }
             _systems.Initialize();
         }
     }

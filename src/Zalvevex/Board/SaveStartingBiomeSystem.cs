@@ -7,6 +7,8 @@ namespace Zalvevex.Board {
     public class SaveStartingBiomeSystem : ReactiveSystem<MetaEntity> {
         [Inject]
         private readonly IStorageService _storageService;
+        [Inject]
+        private readonly Biome _tutorialBiome;
         private readonly Contexts _contexts;
 
         public SaveStartingBiomeSystem(Contexts contexts) : base(contexts.meta) {
@@ -18,7 +20,8 @@ namespace Zalvevex.Board {
         }
 
         protected override bool Filter(MetaEntity entity) {
-            return entity.hasStartingBiome;
+            // The tutorial biome of a first run is never saved: no later start could find it.
+            return entity.hasStartingBiome && entity.startingBiome.value != _tutorialBiome;
         }
 
         protected override void Execute(List<MetaEntity> entities) {

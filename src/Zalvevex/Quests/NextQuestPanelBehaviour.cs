@@ -112,8 +112,8 @@ namespace Zalvevex.Quests
 
         /// <summary>
         /// Builds up to relevantSegments units, largest first, each with a smaller unit suffix. For
-        /// example, 3725 gives "1h, 2m", 90 gives "1m, 30s", 3605 gives "1h, 5s", and 0 gives an
-        /// empty string.
+        /// example, 3725 gives "1h, 2m", 90 gives "1m, 30s", 3605 gives "1h, 5s", 3600 gives "1h",
+        /// and 0 gives an empty string.
         /// </summary>
         private string GetTimeLeftString(int seconds, int relevantSegments = 2)
         {
@@ -145,7 +145,8 @@ namespace Zalvevex.Quests
             {
                 builder.Append(string.Format("{0}<size=80%>s</size>", seconds));
             }
-            return builder.ToString();
+            // An exact hour or minute leaves the separator of a segment that never came.
+            return builder.ToString().TrimEnd(',', ' ');
         }
 
         public void Animate(float delay)
