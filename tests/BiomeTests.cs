@@ -19,8 +19,8 @@ public class BiomeTests : IUnlockedBiomeListener, INewUnlockedBiomeListener, IBi
     static GameScene StartAgain(string startingBiome, string unlockedBiomes) {
         PlayerPrefs.DeleteAll();
         PlayerPrefs.SetInt("tbs.meta.hasRunBefore", 1);
-        if (startingBiome != null) PlayerPrefs.SetString("tbs.meta.startingBiome", startingBiome);
-        if (unlockedBiomes != null) PlayerPrefs.SetString("tbs.meta.unlockedBiomes", unlockedBiomes);
+        PlayerPrefs.SetString("tbs.meta.startingBiome", startingBiome);
+        PlayerPrefs.SetString("tbs.meta.unlockedBiomes", unlockedBiomes);
         Analytics.events.Clear();
         return GameScene.Start();
     }
