@@ -38,12 +38,13 @@ public class GameScene {
 
     /// <summary>
     /// Loads the scene and runs its first frame, as Unity does on start, then opens the main menu as the
-    /// game's menu flow does once the game is in MainMenu.
+    /// game's menu flow does once the game is in MainMenu. A test's beforeOpen runs just before that.
     /// </summary>
-    public static GameScene Start() {
+    public static GameScene Start(System.Action<GameScene> beforeOpen = null) {
         var scene = new GameScene();
         PlayerLoop.LoadScene(scene.Build);
         PlayerLoop.Frame();
+        beforeOpen?.Invoke(scene);
         scene.mainMenu.Open();
         return scene;
     }

@@ -44,7 +44,7 @@ public class AnimationTests : IEnemyFocusedListener {
 
     // An enemy as a scene holds it: its prefab instantiated by the scene's container, its entity given Actor, Enemy and
     // Position, and a frame run.
-    (CoreEntity entity, GameObject go) Enemy(float x, float z, int focusDistance = 2) {
+    (CoreEntity entity, GameObject go) Enemy(float x, float z, int focusDistance = 2, bool linked = true) {
         var prefab = new GameObject("Enemy");
         prefab.SetActive(false);
         prefab.AddComponent<ActorBehaviour>();
@@ -57,7 +57,7 @@ public class AnimationTests : IEnemyFocusedListener {
         GameScene.Add<Renderer>("Mesh", model.transform).material = new Material(Shader.Find("Standard"));
         var go = _scene.Container.InstantiatePrefab(prefab);
         var entity = Target("enemy", x, z);
-        entity.AddActor(go.GetComponent<ActorBehaviour>());
+        if (linked) entity.AddActor(go.GetComponent<ActorBehaviour>());
         PlayerLoop.Frame();
         return (entity, go);
     }
@@ -87,6 +87,8 @@ public class AnimationTests : IEnemyFocusedListener {
         Start();
         Core.CreateEntity().AddEnemyFocusedListener(this);
         var (enemy, go) = Enemy(0, 3);
+        // An enemy not yet linked to its entity ignores the player's moves.
+        Enemy(0, 2, linked: false);
         var animator = go.GetComponentInChildren<Animator>();
         Step(() => MovePlayer(0, 1));
         Assert.Equal(new[] { AnimationKey.Ready }, animator.triggers);

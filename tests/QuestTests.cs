@@ -211,4 +211,21 @@ public class QuestTests {
         PlayerLoop.Frame();
         Assert.Equal("2/5", progress.text);
     }
+
+    // A quest being removed as the menu first opens gets no panel, and its removal adds none.
+    // A destroyed badge or quest list leaves no listener behind.
+    [Fact]
+    public void ARemovedQuestGetsNoPanelAndADestroyedBadgeOrListStopsListening() {
+        PlayerPrefs.DeleteAll();
+        _scene = GameScene.Start(s => s.Contexts.meta.GetEntities().Single(e => e.hasQuest).flagDestroy = true);
+        PlayerLoop.Frame();
+        PlayerLoop.Frame();
+        Assert.Empty(Panels);
+
+        UnityEngine.Object.Destroy(_scene.questsVisibility.gameObject);
+        UnityEngine.Object.Destroy(_scene.questsPanel.gameObject);
+        PlayerLoop.Frame();
+        Assert.DoesNotContain(Meta.GetGroup(MetaMatcher.QuestListener).GetEntities(), e => !(UnityEngine.Object)e.questListener.listener);
+        Assert.Empty(Meta.GetGroup(MetaMatcher.TimeToNextQuestListener).GetEntities());
+    }
 }

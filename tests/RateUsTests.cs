@@ -39,6 +39,7 @@ public class RateUsTests {
         Assert.Equal("No, thanks", NativeRateUS.Shown.no);
         NativeRateUS.Answer(answer);
         Assert.Equal(1, PlayerPrefs.GetInt("tbs.meta.ratedUs"));
+        Assert.True(scene.Contexts.meta.hasRatedUs.value);
         Assert.Equal(opensStore ? new[] { "market://details?id=" + Application.identifier } : new string[0], Application.openedURLs);
         Assert.Equal(1, _completed);
 
@@ -59,6 +60,7 @@ public class RateUsTests {
         Assert.Equal(new[] { "Later", "No, thanks", "Rate" }, buttons.Select(b => b.GetComponentInChildren<TextMeshProUGUI>().text));
         buttons.Single(b => b.GetComponentInChildren<TextMeshProUGUI>().text == pressed).onClick.Invoke();
         Assert.Equal(1, PlayerPrefs.GetInt("tbs.meta.ratedUs"));
+        Assert.True(scene.Contexts.meta.hasRatedUs.value);
         Assert.Equal(1, _completed);
         Assert.Empty(ModalButtons());
     }

@@ -80,6 +80,7 @@ public abstract class Tween
 
     public bool IsPlaying() => pending && !killed;
     public void PlayBackwards() => Queue(true);
+    public void Kill() => (killed, pending) = (true, false);
 
     public void Restart(bool includeDelay = true, float changeDelayTo = -1f)
     {

@@ -70,15 +70,17 @@ namespace Zalvevex.Animations {
             if (_listenersEntity.isEnabled){
                 _listenersEntity.flagDestroy = true;
             }
+            _alphaTween?.Kill();
         }
 
         /// <summary>
-        /// Every enable rebuilds the fade tween and resets state, shaders and shadows, so an
-        /// earlier fade-out does not carry over. The tween is paused and not auto-killed so
+        /// Every enable kills and rebuilds the fade tween and resets state, shaders and shadows, so
+        /// an earlier fade-out does not carry over. The tween is paused and not auto-killed so
         /// StartAlphaTween can Restart it. After a 0.1 s delay it fades alpha to 0 over 0.4 s and
         /// turns shadows off as it starts.
         /// </summary>
         private void OnEnable() {
+            _alphaTween?.Kill();
             _alphaTween = DOTween.To(() => _alphaCached, SetAlpha, 0f, 0.4F)
                 .SetDelay(0.1f)
                 .SetAutoKill(false)
@@ -147,7 +149,7 @@ namespace Zalvevex.Animations {
         }
 
         public void OnPlayerMovementDestinationChanged(Vector3 destination) {
-            if (!isActiveAndEnabled || !_myEntity.hasPosition) {
+            if (!isActiveAndEnabled || _myEntity == null || !_myEntity.hasPosition) {
                 return;
             }
         

@@ -17,9 +17,14 @@ namespace Zalvevex.Common
             _handlers.Add(handler);
         }
 
+        public void Remove(Action handler)
+        {
+            _handlers.Remove(handler);
+        }
+
         public void Invoke()
         {
-            // A snapshot, so handlers may add handlers while it runs.
+            // A snapshot, so handlers may add or remove handlers while it runs.
             foreach (var handler in _handlers.ToArray())
             {
                 handler();

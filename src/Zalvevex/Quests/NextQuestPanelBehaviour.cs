@@ -29,6 +29,7 @@ namespace Zalvevex.Quests
         private Tween _tween;
         private float _timeToNextQuestCache;
         private Window _parentWindow;
+        private MetaEntity _panelEntity;
 
         private void Awake()
         {
@@ -46,14 +47,21 @@ namespace Zalvevex.Quests
                 .SetAutoKill(false)
                 .Pause();
 
-            var panelEntity = _contexts.meta.CreateEntity();
-            panelEntity.AddTimeToNextQuestListener(this);
-            panelEntity.AddRewardedAdReadyListener(this);
+            _panelEntity = _contexts.meta.CreateEntity();
+            _panelEntity.AddTimeToNextQuestListener(this);
+            _panelEntity.AddRewardedAdReadyListener(this);
             
             // Listeners report only changes, so ad readiness is read once at startup.
             SetAdButtonActive(_adService.IsAdReady(AdProvider.AdType.Rewarded));
             
             _parentWindow.Opened.Add(OnOpen);
+        }
+
+        private void OnDestroy()
+        {
+            _panelEntity.flagDestroy = true;
+            _parentWindow.Opened.Remove(OnOpen);
+            _tween.Kill();
         }
 
         private void OnOpen()

@@ -52,6 +52,7 @@ namespace Zalvevex.Quests
         private void OnDestroy()
         {
             _localizationService.OnLanguageChange -= RefreshTexts;
+            _tween.Kill();
         }
 
         public virtual void Refresh(MetaEntity questEntity)

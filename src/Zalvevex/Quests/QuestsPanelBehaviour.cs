@@ -29,6 +29,7 @@ namespace Zalvevex.Quests
         private List<QuestListElementBase> _questPanels = new List<QuestListElementBase>();
         private NextQuestPanelBehaviour _nextQuestPanel;
         private GameObject _nextQuestPanelGO;
+        private MetaEntity _questListenerEntity;
 
         private void Awake()
         {
@@ -45,9 +46,15 @@ namespace Zalvevex.Quests
             }
 
             Init();
-            var questListenerEntity = _contexts.meta.CreateEntity();
-            questListenerEntity.AddQuestListener(this);
+            _questListenerEntity = _contexts.meta.CreateEntity();
+            _questListenerEntity.AddQuestListener(this);
             GetComponentInParent<Zalvevex.Common.GUI.Window>().Opened.Add(Animate);
+        }
+
+        private void OnDestroy()
+        {
+            _questListenerEntity.flagDestroy = true;
+            GetComponentInParent<Zalvevex.Common.GUI.Window>().Opened.Remove(Animate);
         }
 
         private void Init()
@@ -87,8 +94,8 @@ namespace Zalvevex.Quests
 
         public void OnQuestChanged(MetaEntity questEntity)
         {
-            // Panels match by entity reference. An unknown entity gets a new panel at the end, not
-            // at its claim-time position.
+            // Panels match by entity reference. An unknown entity that still has its quest gets a
+            // new panel at the end, not at its claim-time position.
             QuestListElementBase questPanel = _questPanels.Find(panel => panel.QuestEntity == questEntity);
             if (questPanel != null)
             {
@@ -101,7 +108,7 @@ namespace Zalvevex.Quests
                     RemoveQuestPanel(questPanel);
                 }
             }
-            else
+            else if (questEntity.hasQuest)
             {
                 QuestListElementBase spawnedQuestPanel = SpawnQuestPanel();
                 spawnedQuestPanel.Refresh(questEntity);

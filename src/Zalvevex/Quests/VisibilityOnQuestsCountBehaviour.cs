@@ -16,16 +16,24 @@ namespace Zalvevex.Quests
         private IGroup<MetaEntity> _questsGroup;
         private GameObject _gameObjectCache;
         private Window _mainMenuWindow;
+        private MetaEntity _listenerEntity;
 
         private void Awake()
         {
-            _contexts.meta.CreateEntity().AddQuestListener(this);
+            _listenerEntity = _contexts.meta.CreateEntity();
+            _listenerEntity.AddQuestListener(this);
             _questsGroup = _contexts.meta.GetGroup(MetaMatcher.AllOf(MetaMatcher.Quest)
                 .NoneOf(MetaMatcher.Destroy));
             _mainMenuWindow = GetComponentInParent<Window>();
             // Visibility is also re-checked every time the parent window opens.
             _mainMenuWindow.Opened.Add(OnMainMenuOpened);
             _gameObjectCache = gameObject;
+        }
+
+        private void OnDestroy()
+        {
+            _listenerEntity.flagDestroy = true;
+            _mainMenuWindow.Opened.Remove(OnMainMenuOpened);
         }
 
         private void OnMainMenuOpened()

@@ -12,6 +12,7 @@ namespace Zalvevex.RateUs
     {
         [Inject] protected readonly IStorageService _storageService;
         [Inject] protected readonly LocalizationService _localizationService;
+        [Inject] protected readonly Contexts _contexts;
         protected Action onPopupComplete;
 
         public virtual void Show(Action onPopupCompleteCallback)
@@ -22,12 +23,14 @@ namespace Zalvevex.RateUs
         protected virtual void OnYesClick()
         {
             _storageService.SetBool("tbs.meta.ratedUs", true);
+            _contexts.meta.ReplaceHasRatedUs(true);
         }
 
         protected virtual void OnDeclineClick()
         {
             // Declining stores the same rated flag as rating.
             _storageService.SetBool("tbs.meta.ratedUs", true);
+            _contexts.meta.ReplaceHasRatedUs(true);
         }
 
         /// <summary>
