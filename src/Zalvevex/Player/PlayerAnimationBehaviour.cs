@@ -19,7 +19,7 @@ namespace Zalvevex.Player {
         [Inject]
         EnemyPositionIndex _enemyPositionIndex;
         [Inject]
-        TilePositionIndex _tilesPindex;
+        TilePositionIndex _tilePositionIndex;
         [Inject]
         DamageTypeConfig _damageTypeConfig;
         [Inject]
@@ -91,7 +91,7 @@ namespace Zalvevex.Player {
             }
 
             var moveEntity = _enemyPositionIndex.Get(destination);
-            var moveTile = _tilesPindex.Get(destination);
+            var moveTile = _tilePositionIndex.Get(destination);
 
             // && binds tighter than ||. Either a living enemy that is not a pickup-dropping NPC,
             // or a destructible tile with swingSword, triggers the hit.
@@ -108,7 +108,7 @@ namespace Zalvevex.Player {
                 2 * destination.z - _contexts.core.playerEntity.tileCoords.y);
 
             var attackBehindEntity = _enemyPositionIndex.Get(attackBehindDestination);
-            var attackBehindTile = _tilesPindex.Get(attackBehindDestination);
+            var attackBehindTile = _tilePositionIndex.Get(attackBehindDestination);
 
             // Uses the same target test as above, applied to the tile beyond the destination.
             if (attackBehindEntity != null && attackBehindEntity.hasKilled == false && attackBehindEntity.hasPickupDroppingNPC == false ||

@@ -133,7 +133,7 @@ namespace Zalvevex.Quests
 
             // An unfinished quest is shown only on multiples of notifyProgressInterval. Completion
             // is always shown.
-            if (!IsQuestCompleted(questEntity) && !IsProgressInternalValid(questEntity, quest))
+            if (!IsQuestCompleted(questEntity) && !IsProgressIntervalValid(questEntity, quest))
             {
                 return;
             }
@@ -187,7 +187,7 @@ namespace Zalvevex.Quests
             CheckCompletion(_shownQuest);
         }
 
-        private bool IsProgressInternalValid(MetaEntity questEntity, Quest quest)
+        private bool IsProgressIntervalValid(MetaEntity questEntity, Quest quest)
         {
             // An interval of 0 shows every change. An interval of 5 shows progress 5, 10, 15 and
             // so on.
