@@ -21,11 +21,9 @@ namespace Zalvevex.Board {
         /// NewUnlockedBiome is unique, so the first entity is the only one.
         /// </summary>
         protected override void Execute(List<MetaEntity> entities) {
-            MetaEntity nextEntity = entities[0];
-            
             _analyticsService.LogEvent(
                 "biome_unlocked",
-                "biome_id", nextEntity.newUnlockedBiome.value.name
+                "biome_id", entities[0].newUnlockedBiome.value.name
             );
         }
     }

@@ -96,8 +96,8 @@ namespace Zalvevex.Player {
             // && binds tighter than ||. Either a living enemy that is not a pickup-dropping NPC,
             // or a destructible tile with swingSword, triggers the hit.
             if (moveEntity != null && moveEntity.hasKilled == false && moveEntity.hasPickupDroppingNPC == false ||
-                moveTile != null && moveTile.hasTileType && moveTile.tileType.value is DestructibleTile &&
-                (moveTile.tileType.value as DestructibleTile).swingSword) {
+                moveTile != null && moveTile.hasTileType && moveTile.tileType.value is DestructibleTile destructibleTile &&
+                destructibleTile.swingSword) {
                 _animator.SetTrigger(AnimationKey.AttackHit);
             }
 
@@ -112,8 +112,8 @@ namespace Zalvevex.Player {
 
             // Uses the same target test as above, applied to the tile beyond the destination.
             if (attackBehindEntity != null && attackBehindEntity.hasKilled == false && attackBehindEntity.hasPickupDroppingNPC == false ||
-                attackBehindTile != null && attackBehindTile.hasTileType && attackBehindTile.tileType.value is DestructibleTile &&
-                (attackBehindTile.tileType.value as DestructibleTile).swingSword) {
+                attackBehindTile != null && attackBehindTile.hasTileType && attackBehindTile.tileType.value is DestructibleTile destructibleBehindTile &&
+                destructibleBehindTile.swingSword) {
                 // ChargeAttack is rewritten on every move, so the charged pose holds only while
                 // another target lies directly ahead.
                 _animator.SetBool(AnimationKey.ChargeAttack, true);

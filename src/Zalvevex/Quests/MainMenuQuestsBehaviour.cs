@@ -115,7 +115,7 @@ namespace Zalvevex.Quests
             _showPanelSequence = DOTween.Sequence();
             _showPanelSequence.InsertCallback(0f, OnSequenceStart);
             // Grows the container back to the size captured before HidePanels set its height to 0.
-            _showPanelSequence.Insert(0f, DOTween.To(() => questsPanelContainer.sizeDelta, x => questsPanelContainer.sizeDelta = x, new Vector2(questsPanelContainerDefaultSize.x, questsPanelContainerDefaultSize.y), sequenceLength).SetEase(panelEase));
+            _showPanelSequence.Insert(0f, DOTween.To(() => questsPanelContainer.sizeDelta, x => questsPanelContainer.sizeDelta = x, questsPanelContainerDefaultSize, sequenceLength).SetEase(panelEase));
             _showPanelSequence.Insert(0f, questsPanel.transform.DOScaleY(1f, sequenceLength).SetEase(panelEase));
             _showPanelSequence.Insert(0f, scrollImage.transform.DOScale(Vector3.one * 0.65f, sequenceLength).SetEase(Ease.OutQuad));
             // Swaps the scroll sprite halfway, in both directions, based on the state the toggle

@@ -129,7 +129,7 @@ namespace Zalvevex.Quests
             int index = 0;
             if (seconds >= 60 * 60)
             {
-                builder.Append(string.Format("{0}<size=80%>h</size>", (int)(seconds / 3600)));
+                builder.Append(string.Format("{0}<size=80%>h</size>", seconds / 3600));
                 index++;
                 if (index < relevantSegments)
                 {
@@ -137,17 +137,17 @@ namespace Zalvevex.Quests
                 }
                 // After the hours segment, later segments only see the remainder. For example,
                 // 3725 leaves 125.
-                seconds = (int)(seconds % 3600);
+                seconds %= 3600;
             }
             if (seconds >= 60 && index < relevantSegments)
             {
-                builder.Append(string.Format("{0}<size=80%>m</size>", (int)(seconds / 60)));
+                builder.Append(string.Format("{0}<size=80%>m</size>", seconds / 60));
                 index++;
                 if (index < relevantSegments)
                 {
                     builder.Append(", ");
                 }
-                seconds = (int)(seconds % 60);
+                seconds %= 60;
             }
             if (seconds > 0 && index < relevantSegments)
             {

@@ -70,8 +70,8 @@ namespace Zalvevex.Quests
             
             RefreshTexts();
             progressText.SetText("{0}/{1}", questEntity.progress.value, questEntity.questGoal.value);
-            // The float casts avoid integer division. For example, 3 of 10 gives 0.3 instead of 0.
-            progressBarFillImage.fillAmount = (float)questProgress/(float)questGoal;
+            // The float cast avoids integer division. For example, 3 of 10 gives 0.3 instead of 0.
+            progressBarFillImage.fillAmount = (float)questProgress/questGoal;
         }
 
         private void RefreshTexts()

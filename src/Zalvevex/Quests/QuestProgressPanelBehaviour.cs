@@ -213,8 +213,7 @@ namespace Zalvevex.Quests
 
         private void CheckCompletion(MetaEntity questEntity)
         {
-            var isQuestCompleted = IsQuestCompleted(questEntity);
-            if(isQuestCompleted)
+            if (IsQuestCompleted(questEntity))
             {
                 ShowCompleteSequence();
             }

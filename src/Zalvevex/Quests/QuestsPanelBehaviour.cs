@@ -48,13 +48,13 @@ namespace Zalvevex.Quests
             Init();
             _questListenerEntity = _contexts.meta.CreateEntity();
             _questListenerEntity.AddQuestListener(this);
-            GetComponentInParent<Zalvevex.Common.GUI.Window>().Opened.Add(Animate);
+            GetComponentInParent<Window>().Opened.Add(Animate);
         }
 
         private void OnDestroy()
         {
             _questListenerEntity.flagDestroy = true;
-            GetComponentInParent<Zalvevex.Common.GUI.Window>().Opened.Remove(Animate);
+            GetComponentInParent<Window>().Opened.Remove(Animate);
         }
 
         private void Init()
@@ -167,7 +167,7 @@ namespace Zalvevex.Quests
             var newPanel = _objectPoolService.Create(questPanelPrefab);
             var newPanelBehaviour = newPanel.GetComponent<QuestListElementBase>();
             _questPanels.Add(newPanelBehaviour);
-            newPanel.transform.SetParent(this.questsContainer.transform);
+            newPanel.transform.SetParent(questsContainer);
             // Keeps local x and y but sets z to 0.
             newPanel.transform.localPosition = new Vector3(newPanel.transform.localPosition.x, 
                 newPanel.transform.localPosition.y);
