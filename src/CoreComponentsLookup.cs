@@ -113,7 +113,7 @@ public static class CoreComponentsLookup {
     public const int TrapId = 95;
 
     /// <summary>
-    /// This is one past the highest slot: 95 + 1 = 96. CoreContext passes the same 96 to its base,
+    /// This is one past the highest slot: 95 + 1 = 96. CoreContext passes it to its base,
     /// and each entity sizes its component storage from it. A slot at or above this count is out of
     /// range.
     /// </summary>

@@ -8,11 +8,10 @@ public sealed class CoreContext : Entitas.Context<CoreEntity> {
     /// </summary>
     static System.Func<Entitas.IEntity, Entitas.IAERC> _aercFactory = entity => new Entitas.UnsafeAERC();
     /// <summary>
-    /// The 96 must equal CoreComponentsLookup.TotalComponents. The 0 is the creation index given to
-    /// the first entity.
+    /// The 0 is the creation index given to the first entity.
     /// </summary>
     public CoreContext() : base(
-            96,
+            CoreComponentsLookup.TotalComponents,
             0,
             new Entitas.ContextInfo("Core",
                             CoreComponentsLookup.componentNames,
