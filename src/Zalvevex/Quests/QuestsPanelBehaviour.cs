@@ -30,6 +30,7 @@ namespace Zalvevex.Quests
         private NextQuestPanelBehaviour _nextQuestPanel;
         private GameObject _nextQuestPanelGO;
         private MetaEntity _questListenerEntity;
+        private Window _parentWindow;
 
         private void Awake()
         {
@@ -48,13 +49,14 @@ namespace Zalvevex.Quests
             Init();
             _questListenerEntity = _contexts.meta.CreateEntity();
             _questListenerEntity.AddQuestListener(this);
-            GetComponentInParent<Window>().Opened.Add(Animate);
+            _parentWindow = GetComponentInParent<Window>();
+            _parentWindow.Opened.Add(Animate);
         }
 
         private void OnDestroy()
         {
             _questListenerEntity.flagDestroy = true;
-            GetComponentInParent<Window>().Opened.Remove(Animate);
+            _parentWindow.Opened.Remove(Animate);
         }
 
         private void Init()
